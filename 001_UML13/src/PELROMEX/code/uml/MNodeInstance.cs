@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+
+using ValdeLor.Collections;
+
+namespace UML13
+{
+	[JavaInterfaces("1;UML13/INodeInstance;")]
+	public class MNodeInstance : MInstance, INodeInstance
+	{
+		public Set _residents;
+		
+		public MNodeInstance(String name) : base(name)
+		{
+			this._residents = MBase.UndefinedSet;
+		}
+		
+		public MNodeInstance(Object toolObject) : base(toolObject)
+		{
+			this._residents = MBase.UndefinedSet;
+		}
+		
+		public MNodeInstance() : base()
+		{
+			this._residents = MBase.UndefinedSet;
+		}
+		
+		public virtual Set getResidents()
+		{
+			if (MElement._debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
+			{
+				throw new WinSecurityException(ObjectImpl.getClass(this).getName(), "getResidents");
+			}
+			
+			if (this._isDeleted)
+			{
+				throw new WinDeletionException(ObjectImpl.getClass(this).getName(), "getResidents");
+			}
+			
+			if (MElement._ambiguityEnabled && this.getAmbiguity("_residents") != null)
+			{
+				throw new AmbiguityException("residents", this.getAmbiguity("_residents"));
+			}
+			
+			if (MElement._monitorEnabled)
+			{
+				this.monitor("getResidents", "residents", this._residents);
+			}
+			
+			if (this._residents != MBase.UndefinedSet)
+			{
+				return this._residents;
+			}
+			
+			this._residents = MFactory.newSet();
+			
+			if (this._toolObject != null)
+			{
+				this.setResidents(MFactory.getResidentsFromTool((INodeInstance) this, this._residents));
+			}
+			return this._residents;
+		}
+		
+		public virtual void setResidents(Set residents)
+		{
+			if (MElement._debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
+			{
+				throw new WinSecurityException(ObjectImpl.getClass(this).getName(), "setResidents");
+			}
+			
+			if (this._isDeleted)
+			{
+				throw new WinDeletionException(ObjectImpl.getClass(this).getName(), "setResidents");
+			}
+			
+			if (MElement._ambiguityEnabled && this.getAmbiguity("_residents") != null)
+			{
+				throw new AmbiguityException("residents", this.getAmbiguity("_residents"));
+			}
+			
+			if (MElement._monitorEnabled)
+			{
+				this.monitor("setResidents", "residents", this._residents);
+			}
+			
+			if (this._residents == MBase.UndefinedSet)
+			{
+				this.getResidents();
+			}
+			
+			if (residents == null)
+			{
+				residents = MFactory.newSet();
+			}
+			
+			Set _old = this._residents.Minus(residents);
+			
+			Iterator oldIterator = ((Collection) _old).Iterator();
+			int oldCount = 0;
+			for (; oldIterator.hasNext(); oldCount++)
+			{
+				this.removeResident((IComponentInstance) oldIterator.next());
+			}
+			
+			Set _new = residents.Minus(this._residents);
+			
+			Iterator newIterator = ((Collection) _new).Iterator();
+			int newCount = 0;
+			for (; newIterator.hasNext(); newCount++)
+			{
+				this.addResident((IComponentInstance) newIterator.next());
+			}
+		}
+		
+		public virtual void addResident(IComponentInstance resident)
+		{
+			if (MElement._debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
+			{
+				throw new WinSecurityException(ObjectImpl.getClass(this).getName(), "addResident");
+			}
+			
+			if (this._isDeleted)
+			{
+				throw new WinDeletionException(ObjectImpl.getClass(this).getName(), "addResident");
+			}
+			
+			if (MElement._ambiguityEnabled && this.getAmbiguity("_residents") != null)
+			{
+				throw new AmbiguityException("residents", this.getAmbiguity("_residents"));
+			}
+			
+			if (MElement._monitorEnabled)
+			{
+				this.monitor("addResident", "residents", this._residents);
+			}
+			
+			if (this.vetoChange(this._residents, (IElement) resident, "residents"))
+			{
+				return ;
+			}
+			
+			if (this._residents == MBase.UndefinedSet)
+			{
+				this.getResidents();
+			}
+			
+			this._residents.Insert(resident);
+			
+			if (resident != null)
+			{
+				resident.setNodeInstance(this);
+			}
+			
+			if (this._toolObject == null)
+			{
+				MFactory.createNodeInstanceInTool(this);
+			}
+			
+			if (this._toolObject != null)
+			{
+				MFactory.addResidentInTool((INodeInstance) this, resident);
+			}
+		}
+		
+		public virtual void removeResident(IComponentInstance resident)
+		{
+			if (MElement._debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
+			{
+				throw new WinSecurityException(ObjectImpl.getClass(this).getName(), "removeResident");
+			}
+			
+			if (this._isDeleted)
+			{
+				throw new WinDeletionException(ObjectImpl.getClass(this).getName(), "removeResident");
+			}
+			
+			if (MElement._ambiguityEnabled && this.getAmbiguity("_residents") != null)
+			{
+				throw new AmbiguityException("residents", this.getAmbiguity("_residents"));
+			}
+			
+			if (MElement._monitorEnabled)
+			{
+				this.monitor("removeResident", "residents", this._residents);
+			}
+			
+			if (this.vetoChange((IElement) resident, this._residents, "residents"))
+			{
+				return ;
+			}
+			
+			if (this._residents == MBase.UndefinedSet)
+			{
+				this.getResidents();
+			}
+			
+			this._residents.Remove(resident);
+			
+			if ((resident != null) && (((MComponentInstance) resident)._nodeInstance== this))
+			{
+				resident.setNodeInstance(null);
+			}
+			
+			if (this._toolObject == null)
+			{
+				MFactory.createNodeInstanceInTool(this);
+			}
+			
+			if (this._toolObject != null)
+			{
+				MFactory.removeResidentInTool((INodeInstance) this, resident);
+			}
+		}
+	}
+}

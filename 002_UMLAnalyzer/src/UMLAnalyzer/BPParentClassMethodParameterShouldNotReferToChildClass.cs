@@ -1,0 +1,34 @@
+using System;
+using ValdeLor.Collections;
+using ValdeLor.Analyzer;
+using ValdeLor.Template;
+using ValdeLor.AssetLibrary;
+using ValdeLor.ProjectTransformer;
+using SoftwareDesign.Relationships;
+using SoftwareDesign.OOP;
+using UML13;
+
+
+	namespace ValdeLor.UMLAnalyzer
+	{
+		public  class BPParentClassMethodParameterShouldNotReferToChildClass : ConstraintDefinition
+		{
+			public BPParentClassMethodParameterShouldNotReferToChildClass() : base(new Set(typeof(MClass)),ScopeMatchEnum.ASSIGNABLE,"B2","parent class should not have a method with a parameter referring to a child class")
+			{
+			}
+
+			public override ValidationResultEnum Validate(Object baseElement)
+			{
+				MClass parentClass=(MClass)baseElement;
+				Set children=parentClass.getAllChildren();
+				foreach(IBehavioralFeature method in parentClass.getBehavioralFeatures()){
+					foreach(IParameter parameter in method.getParameters()){
+						if(children.Contains(parameter.getType())){
+							return ValidationResultEnum.INCONSISTENT;
+						}
+					}
+				}
+				return ValidationResultEnum.CONSISTENT;
+			}
+		}
+	}

@@ -1,0 +1,31 @@
+using System;
+using ValdeLor.Collections;
+using ValdeLor.Analyzer;
+using ValdeLor.Template;
+using ValdeLor.AssetLibrary;
+using ValdeLor.ProjectTransformer;
+using SoftwareDesign.Relationships;
+using SoftwareDesign.OOP;
+using UML13;
+
+
+	namespace ValdeLor.UMLAnalyzer
+	{
+		public  class CCObjectNameInClassAssociationEndName : ConstraintDefinition
+		{
+			public CCObjectNameInClassAssociationEndName() : base(new Set(typeof(MClassifierRole)),ScopeMatchEnum.ASSIGNABLE,"C06","Object name in Class' Association End Names")
+			{
+			}
+
+			public override ValidationResultEnum Validate(Object baseElement)
+			{
+				IClassifierRole role=(IClassifierRole)baseElement;
+				foreach(IAssociationEnd assocEnd in role.getBase().getAssociationEnds()){
+					if(((IElement)role).getName().Equals(((IElement)assocEnd).getName())){
+						return ValidationResultEnum.CONSISTENT;
+					}		
+				}
+				return ValidationResultEnum.INCONSISTENT;
+			}
+		}
+	}
