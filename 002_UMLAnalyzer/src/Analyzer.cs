@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Reflection;
 using ValdeLor.Collections;
 using UML13;
-using UML13.Foundation.Core;
 
 namespace ValdeLor.UMLAnalyzer
 {

@@ -45,7 +45,7 @@ namespace UML13
                 return this._sources;
             this._sources = MFactory.newSet();
             if (this._toolObject != null)
-                this.setSources(MFactory.getSourcesFromTool((IBase)this, this._sources));
+                this.setSources(MFactory.getSourcesFromTool((IFlow)this, this._sources));
             return this._sources;
         }
 
@@ -145,7 +145,7 @@ namespace UML13
                 return this._targets;
             this._targets = MFactory.newSet();
             if (this._toolObject != null)
-                this.setTargets(MFactory.getTargetsFromTool((IBase)this, this._targets));
+                this.setTargets(MFactory.getTargetsFromTool((IFlow)this, this._targets));
             return this._targets;
         }
 

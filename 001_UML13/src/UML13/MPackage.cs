@@ -1,6 +1,7 @@
 using System;
 using com.ms.vjsharp.cor;
 using ValdeLor.Collections;
+using static UML13.MBase;
 
 namespace UML13
 {

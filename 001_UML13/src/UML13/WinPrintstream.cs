@@ -1,6 +1,5 @@
 using System;
 using ValdeLor.Collections;
-using ValdeLor.Model;
 using RationalRose;
 
 namespace UML13

@@ -1,5 +1,4 @@
 using ValdeLor.Collections;
-using ValdeLor.Model;
 using RationalRose;
 
 namespace UML13

@@ -108,7 +108,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getClassifierRolesFromTool(UML13.IFeature owner,ValdeLor.Collections.Set classifierRoles){
-		if(classifierRoles == UML13.MBase.UndefinedSet)classifierRoles =UML13.MElement.newSet();
+		if(classifierRoles == UML13.MBase.UndefinedSet)classifierRoles =MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){
@@ -144,15 +144,15 @@ public partial class MFactory : UML13.MElement{
 	public static UML13.IClassifier getOwnerFromTool(UML13.IFeature owner,UML13.IClassifier classifier){
 		if(classifier == UML13.MBase.UndefinedClassifier)classifier =null;
 		if(MElement._isRose){
-			if(owner.getDesignToolObject() is RationalRose.IRoseOperation)return((UML13.IClassifier)UML13.MElement.newUnknown(((RationalRose.IRoseOperation)(owner.getDesignToolObject())).ParentClass));
+			if(owner.getDesignToolObject() is RationalRose.IRoseOperation)return((UML13.IClassifier)MFactory.newUnknown(((RationalRose.IRoseOperation)(owner.getDesignToolObject())).ParentClass));
 			else if(owner.getDesignToolObject() is RationalRose.IRoseAttribute){
 				try{
 				object tmpVar=((RationalRose.IRoseAttribute)(owner.getDesignToolObject())).GetContext();
 				if(tmpVar is RationalRose.IRoseClass)
 				{
-				return((UML13.IClassifier)UML13.MElement.newUnknown(((RationalRose.IRoseClass)tmpVar)));
+				return((UML13.IClassifier)MFactory.newUnknown(((RationalRose.IRoseClass)tmpVar)));
 				}
-				else if(tmpVar is RationalRose.IRoseRole)return(UML13.MElement.newClass((((RationalRose.IRoseRole)tmpVar).GetSupplier())));
+				else if(tmpVar is RationalRose.IRoseRole)return(MFactory.newClass((((RationalRose.IRoseRole)tmpVar).GetSupplier())));
 				}catch(System.Exception){}
 			}
 
@@ -203,7 +203,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getRaisedSignalsFromTool(UML13.IBehavioralFeature owner,ValdeLor.Collections.Set raisedSignals){
-		if(raisedSignals == UML13.MBase.UndefinedSet)raisedSignals =UML13.MElement.newSet();
+		if(raisedSignals == UML13.MBase.UndefinedSet)raisedSignals =MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){
@@ -237,12 +237,12 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Sequence getParametersFromTool(UML13.IBehavioralFeature owner,ValdeLor.Collections.Sequence parameters){
-		if(parameters ==UML13.MBase.UndefinedSequence)parameters =UML13.MElement.newSequence();
+		if(parameters ==UML13.MBase.UndefinedSequence)parameters =MFactory.newSequence();
 		if(MElement._isRose){
-			parameters =UML13.MElement.newSequence();
+			parameters =MFactory.newSequence();
 			RationalRose.IRoseParameterCollection @params=((RationalRose.IRoseOperation)(owner.getDesignToolObject())).Parameters;
-			for(short i = 1;i <= @params.Count;++i)parameters.Insert(UML13.MElement.newParameter(@params.GetAt(i)));
-			if(!((RationalRose.IRoseOperation)(owner.getDesignToolObject())).ReturnType.Trim().Equals(""))parameters.Insert(UML13.MElement.newParameter(owner.getDesignToolObject()));
+			for(short i = 1;i <= @params.Count;++i)parameters.Insert(MFactory.newParameter(@params.GetAt(i)));
+			if(!((RationalRose.IRoseOperation)(owner.getDesignToolObject())).ReturnType.Trim().Equals(""))parameters.Insert(MFactory.newParameter(owner.getDesignToolObject()));
 		}else if (MElement._isMatlab){
 
 		}
@@ -324,7 +324,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getPackagesFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set packages){
-		if(packages ==UML13.MBase.UndefinedSet)packages=UML13.MElement.newSet();
+		if(packages ==UML13.MBase.UndefinedSet)packages=MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){
@@ -362,19 +362,19 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getBehaviorsFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set behaviors){
-		if(behaviors ==UML13.MBase.UndefinedSet)behaviors=UML13.MElement.newSet();
+		if(behaviors ==UML13.MBase.UndefinedSet)behaviors=MFactory.newSet();
 		if(MElement._isRose){
-			behaviors=UML13.MElement.newSet();
+			behaviors=MFactory.newSet();
 			RationalRose.IRoseStateMachineCollection stateMachines=null;
 			if(owner.getDesignToolObject() is RationalRose.IRoseCategory)stateMachines = ((RationalRose.IRoseCategory)(owner.getDesignToolObject())).StateMachineOwner.StateMachines;
 			else if(owner.getDesignToolObject() is RationalRose.IRoseClass)stateMachines = ((RationalRose.IRoseClass)(owner.getDesignToolObject())).StateMachineOwner.StateMachines;
 			if(stateMachines!=null){
 				for(short i = 1; i <= stateMachines.Count; ++i){
-					behaviors.Insert(UML13.MElement.newStateMachine(stateMachines.GetAt(i)));
+					behaviors.Insert(MFactory.newStateMachine(stateMachines.GetAt(i)));
 				}
 			}
 		}else if ((MElement._isMatlab)&&(owner is UML13.IClass)){
-			UML13.IStateMachine behavior=(UML13.IStateMachine)UML13.MElement.newStateMachine(owner.getDesignToolObject());
+			UML13.IStateMachine behavior=(UML13.IStateMachine)MFactory.newStateMachine(owner.getDesignToolObject());
 			behaviors.Insert(behavior);
 			
 		}
@@ -405,7 +405,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getPartitionsFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set partitions){
-		if(partitions ==UML13.MBase.UndefinedSet)partitions=UML13.MElement.newSet();
+		if(partitions ==UML13.MBase.UndefinedSet)partitions=MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){
@@ -503,7 +503,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getCollaborationsFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set collaborations){
-		if(collaborations ==UML13.MBase.UndefinedSet)collaborations=UML13.MElement.newSet();
+		if(collaborations ==UML13.MBase.UndefinedSet)collaborations=MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){
@@ -541,10 +541,10 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getClassifierRolesFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set classifierRoles){
-		if(classifierRoles ==UML13.MBase.UndefinedSet)classifierRoles=UML13.MElement.newSet();
+		if(classifierRoles ==UML13.MBase.UndefinedSet)classifierRoles=MFactory.newSet();
 		if(MElement._isRose){
 			if(owner is UML13.IInteraction){
-				classifierRoles=UML13.MElement.newSet();
+				classifierRoles=MFactory.newSet();
 				((RationalRose.IRoseScenarioDiagram)(owner.getDesignToolObject())).Update();
 				RationalRose.IRoseObjectInstanceCollection instances = ((RationalRose.IRoseScenarioDiagram)(owner.getDesignToolObject())).GetObjects();
 				short len = instances.Count;
@@ -552,7 +552,7 @@ public partial class MFactory : UML13.MElement{
 				for(short i = 1; i <= len; ++i){
 					RationalRose.IRoseObjectInstance instance = instances.GetAt(i);
 					if(instance.Model!=null){
-						role=UML13.MElement.newClassifierRole(instance);
+						role=MFactory.newClassifierRole(instance);
 						classifierRoles.Insert(role);
 					}
 				}
@@ -598,21 +598,21 @@ public partial class MFactory : UML13.MElement{
 				ownerTemp=((RationalRose.IRoseClass)(owner.getDesignToolObject())).ParentClass;
 				if(ownerTemp==null)ownerTemp=((RationalRose.IRoseClass)(owner.getDesignToolObject())).ParentCategory;
 			}else if(owner.getDesignToolObject() is RationalRose.IRoseCategory){
-				if(!(owner is UML13.ICollaboration))return((UML13.INamespace)UML13.MElement.newUnknown((((RationalRose.IRoseCategory)(owner.getDesignToolObject())).ParentCategory)));
+				if(!(owner is UML13.ICollaboration))return((UML13.INamespace)MFactory.newUnknown((((RationalRose.IRoseCategory)(owner.getDesignToolObject())).ParentCategory)));
 			}else if(owner.getDesignToolObject() is RationalRose.IRoseAssociation)ownerTemp=((RationalRose.IRoseAssociation)(owner.getDesignToolObject())).ParentCategory;
 			else if(owner.getDesignToolObject() is RationalRose.IRoseObjectInstance){
 				try{
-					return((UML13.INamespace)UML13.MElement.newCollaboration(((RationalRose.IRoseObjectInstance)(owner.getDesignToolObject())).GetContext()));
+					return((UML13.INamespace)MFactory.newCollaboration(((RationalRose.IRoseObjectInstance)(owner.getDesignToolObject())).GetContext()));
 				}catch(System.Exception){}
 			}else if(owner.getDesignToolObject() is RationalRose.IRoseLink){
 				try{
-					return((UML13.INamespace)UML13.MElement.newCollaboration(((RationalRose.IRoseLink)(owner.getDesignToolObject())).GetContext().GetContext()));
+					return((UML13.INamespace)MFactory.newCollaboration(((RationalRose.IRoseLink)(owner.getDesignToolObject())).GetContext().GetContext()));
 				}catch(System.Exception){}
 			}
 			if(ownerTemp == null)return(null);
-			return((UML13.INamespace)UML13.MElement.newUnknown(ownerTemp));
+			return((UML13.INamespace)MFactory.newUnknown(ownerTemp));
 		}else if (MElement._isMatlab){
-			if(owner is UML13.IClass)return(UML13.MElement.newModel(new ToolMatlabApplication(new java.lang.Integer(1))));
+			if(owner is UML13.IClass)return(MFactory.newModel(new ToolMatlabApplication(new java.lang.Integer(1))));
 			else return(null);
 		}
 		return(@namespace);
@@ -629,18 +629,18 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getClientDependenciesFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set clientDependencies){
-		if(clientDependencies ==UML13.MBase.UndefinedSet)clientDependencies=UML13.MElement.newSet();
+		if(clientDependencies ==UML13.MBase.UndefinedSet)clientDependencies=MFactory.newSet();
 		if(MElement._isRose){
-			clientDependencies=UML13.MElement.newSet();
+			clientDependencies=MFactory.newSet();
 			if(owner.getDesignToolObject() is RationalRose.IRoseClass){
 				RationalRose.IRoseClassDependencyCollection dependencies=((RationalRose.IRoseClass)(owner.getDesignToolObject())).GetClassDependencies();
 				for(short i = 1; i <= dependencies.Count; ++i){
 					RationalRose.IRoseClassDependency dependency=dependencies.GetAt(i);
 					System.String tmp=dependency.Stereotype.ToLower();
 					UML13.IDependency d;
-					if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=UML13.MElement.newTraceDependency(dependency));
-					else clientDependencies.Insert(d=UML13.MElement.newDependency(dependency));
-					UML13.MModelElement supplier=(UML13.MModelElement)UML13.MElement.newUnknown(dependency.GetSupplier());
+					if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=MFactory.newTraceDependency(dependency));
+					else clientDependencies.Insert(d=MFactory.newDependency(dependency));
+					UML13.MModelElement supplier=(UML13.MModelElement)MFactory.newUnknown(dependency.GetSupplier());
 					if(supplier!=null){
 						supplier.addSupplierDependency(d);
 						supplier._supplierDependenciesFromTool.Insert(d);
@@ -651,9 +651,9 @@ public partial class MFactory : UML13.MElement{
 					RationalRose.IRoseInstantiateRelation ins=inst.GetAt(j);
 					System.String tmp= ins.Stereotype.ToLower();
 					UML13.IDependency d;
-					if (tmp.IndexOf("trace") >= 0) clientDependencies.Insert(d=UML13.MElement.newTraceDependency(ins));
-					else clientDependencies.Insert(d=UML13.MElement.newDependency(ins));
-					UML13.MModelElement supplier=(UML13.MModelElement)UML13.MElement.newUnknown(ins.GetSupplier());
+					if (tmp.IndexOf("trace") >= 0) clientDependencies.Insert(d=MFactory.newTraceDependency(ins));
+					else clientDependencies.Insert(d=MFactory.newDependency(ins));
+					UML13.MModelElement supplier=(UML13.MModelElement)MFactory.newUnknown(ins.GetSupplier());
 					if(supplier!=null){
 						supplier.addSupplierDependency(d);
 						supplier._supplierDependenciesFromTool.Insert(d);
@@ -669,9 +669,9 @@ public partial class MFactory : UML13.MElement{
 						RationalRose.IRoseCategoryDependency dependency=(RationalRose.IRoseCategoryDependency)dependencies.GetAt(i);
 						System.String tmp= dependency.Stereotype.ToLower();
 						UML13.IDependency d;
-						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=UML13.MElement.newTraceDependency(dependency));
-						else clientDependencies.Insert(d=UML13.MElement.newDependency(dependency));
-						UML13.MModelElement supplier=(UML13.MModelElement)UML13.MElement.newUnknown(dependency.GetSupplier());
+						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=MFactory.newTraceDependency(dependency));
+						else clientDependencies.Insert(d=MFactory.newDependency(dependency));
+						UML13.MModelElement supplier=(UML13.MModelElement)MFactory.newUnknown(dependency.GetSupplier());
 						if(supplier!=null){
 							supplier.addSupplierDependency(d);
 							supplier._supplierDependenciesFromTool.Insert(d);
@@ -681,9 +681,9 @@ public partial class MFactory : UML13.MElement{
 						RationalRose.IRoseClassDependency dependency=(RationalRose.IRoseClassDependency)dependencies.GetAt(i);
 						System.String tmp= dependency.Stereotype.ToLower();
 						UML13.IDependency d;
-						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=UML13.MElement.newTraceDependency(dependency));
-						else clientDependencies.Insert(d=UML13.MElement.newDependency(dependency));
-						UML13.MModelElement supplier=(UML13.MModelElement)UML13.MElement.newUnknown(dependency.GetSupplier());
+						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=MFactory.newTraceDependency(dependency));
+						else clientDependencies.Insert(d=MFactory.newDependency(dependency));
+						UML13.MModelElement supplier=(UML13.MModelElement)MFactory.newUnknown(dependency.GetSupplier());
 						if(supplier!=null){
 							supplier.addSupplierDependency(d);
 							supplier._supplierDependenciesFromTool.Insert(d);
@@ -693,9 +693,9 @@ public partial class MFactory : UML13.MElement{
 						RationalRose.IRoseDependencyRelation dependency=(RationalRose.IRoseDependencyRelation)dependencies.GetAt(i);
 						System.String tmp= dependency.Stereotype.ToLower();
 						UML13.IDependency d;
-						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=UML13.MElement.newTraceDependency(dependency));
-						else clientDependencies.Insert(d=UML13.MElement.newDependency(dependency));
-						UML13.MModelElement supplier=(UML13.MModelElement)UML13.MElement.newUnknown(dependency.GetSupplier());
+						if(tmp.IndexOf("trace") >= 0)clientDependencies.Insert(d=MFactory.newTraceDependency(dependency));
+						else clientDependencies.Insert(d=MFactory.newDependency(dependency));
+						UML13.MModelElement supplier=(UML13.MModelElement)MFactory.newUnknown(dependency.GetSupplier());
 						if(supplier!=null){
 							supplier.addSupplierDependency(d);
 							supplier._supplierDependenciesFromTool.Insert(d);
@@ -735,7 +735,7 @@ public partial class MFactory : UML13.MElement{
 
 
 	public static ValdeLor.Collections.Set getTaggedValuesFromTool(UML13.IModelElement owner, ValdeLor.Collections.Set taggedValues){
-		if(taggedValues ==UML13.MBase.UndefinedSet)taggedValues=UML13.MElement.newSet();
+		if(taggedValues ==UML13.MBase.UndefinedSet)taggedValues=MFactory.newSet();
 		if(MElement._isRose){
 
 		}else if (MElement._isMatlab){

@@ -1,12 +1,6 @@
 using System;
 using System.Drawing;
 using ValdeLor.Collections;
-using ValdeLor.Analyzer;
-using ValdeLor.Template;
-using ValdeLor.AssetLibrary;
-using ValdeLor.ProjectTransformer;
-using SoftwareDesign.Relationships;
-using SoftwareDesign.OOP;
 using UML13;
 
 

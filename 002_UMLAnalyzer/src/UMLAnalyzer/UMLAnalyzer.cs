@@ -386,6 +386,7 @@ namespace ValdeLor.UMLAnalyzer
 			// 
 			this._menuItemOptionsGenerateStatistics.Index = 0;
 			this._menuItemOptionsGenerateStatistics.Text = "&Statistics";
+			this._menuItemOptionsGenerateStatistics.Click += new System.EventHandler(this._menuItemOptionsGenerateStatistics_Click);
 			// 
 			// _menuItemOptionsColorModelElements
 			// 
@@ -761,6 +762,7 @@ namespace ValdeLor.UMLAnalyzer
 		}
 		private void _menuItemViewStatistics_Click(object sender, System.EventArgs e)
 		{
+			Statistics.All();
 		}
 
 		private void _menuItemViewHighlightScopeElement_Click(object sender, System.EventArgs e)

@@ -1,11 +1,5 @@
 using System;
 using ValdeLor.Collections;
-using ValdeLor.Analyzer;
-using ValdeLor.Template;
-using ValdeLor.AssetLibrary;
-using ValdeLor.ProjectTransformer;
-using SoftwareDesign.Relationships;
-using SoftwareDesign.OOP;
 using UML13;
 
 

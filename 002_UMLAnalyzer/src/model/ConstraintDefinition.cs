@@ -147,6 +147,7 @@ namespace ValdeLor.UMLAnalyzer
             new CCMessageSequenceMatchStatechartEvents();
             new CCStatechartActionInOwnerClassMethod();
             new CCMessageInteractionMustMatchAssociationCardinality();
+            new CCObjectNameInClassAssociationEndName();
             new BPParentClassAttributeShouldNotReferToChildClass();
             new BPParentClassMethodParameterShouldNotReferToChildClass();
             new WFAssociationEndNamesMustBeUniqueWithinAssociation();

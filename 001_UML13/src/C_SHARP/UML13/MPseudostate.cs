@@ -1,4 +1,5 @@
 using com.ms.vjsharp.lang;
+using static UML13.MBase;
 
 namespace UML13
 {

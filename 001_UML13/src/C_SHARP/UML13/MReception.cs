@@ -1,5 +1,6 @@
 using ValdeLor.Collections;
 using com.ms.vjsharp.lang;
+using static UML13.MBase;
 
 namespace UML13
 {

@@ -1,7 +1,6 @@
 using System;
 using ValdeLor;
 using ValdeLor.Collections;
-using ValdeLor.Collections.Interfaces;
 using com.ms.vjsharp.cor;
 using java.lang;
 
@@ -156,7 +155,7 @@ namespace UML13
                 return;
             if (this._interactions == MBase.UndefinedSet) this.getInteractions();
             this._interactions.Insert(interaction);
-            if (interaction != null) interaction.setContext((IModelElement)this);
+            if (interaction != null) interaction.setContext((ICollaboration)this);
             if ((object)_toolObject == null) MFactory.createCollaborationInTool(this);
             if ((object)_toolObject != null) MFactory.addInteractionInTool(this, interaction);
             

@@ -1,7 +1,6 @@
 using System;
 using com.ms.vjsharp.cor;
 using ValdeLor.Collections;
-using ValdeLor.Collections.Interfaces;
 
 namespace UML13
 {

@@ -1,5 +1,6 @@
 namespace UML13 {
 	using System;
+	using static UML13.MBase;
 	using ValdeLor;
 	using ValdeLor.Collections;
 

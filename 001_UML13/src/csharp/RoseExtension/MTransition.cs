@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Rose;
 
+using static UML13.MBase;
 
 namespace UML13
 {

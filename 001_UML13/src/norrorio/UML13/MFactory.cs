@@ -1,6 +1,5 @@
 using System;
 using RationalRose;
-using ValdeLor.Common;
 using ValdeLor.Collections;
 
 namespace UML13

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Rational.Rose;
 using ValdeLor.Collections;
-using UML9.Model ;
-using UML9.CommonBehavior;
-using UML9.CommonBehavior.Collaborations;
 using UML13 ;
+using static UML13.MBase;
 
 namespace UML13
 {

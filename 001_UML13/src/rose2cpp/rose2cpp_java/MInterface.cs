@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Rational.Rose;
 using ValdeLor.Collections;
-using UML9.Model ;
-using UML9.CommonBehavior;
-using UML9.CommonBehavior.Collaborations;
 using UML13 ;
 
 namespace UML13

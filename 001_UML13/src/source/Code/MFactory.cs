@@ -145,9 +145,5 @@ namespace UML13
         public static void setParameterOwnerInTool(IParameter p, IClass parameterOwner)
         {
         }
-
-        public MFactory()
-        {
-        }
     }
 }

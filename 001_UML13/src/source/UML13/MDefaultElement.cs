@@ -13,11 +13,11 @@ public class MDefaultElement : UML13.MElement, IDefaultElement {
 
   public virtual ValdeLor.Collections.Set getDefaultElements() {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getDefaultElements");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getDefaultElements");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getDefaultElements");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getDefaultElements");
     if (_ambiguityEnabled && getAmbiguity("_defaultElements") != null)
-      throw new ValdeLor.Collections.AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
+      throw new AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
     if (_monitorEnabled)
       monitor("getDefaultElements", "defaultElements", _defaultElements);
     if ((object) _defaultElements != (object) MBase.UndefinedSet)
@@ -30,11 +30,11 @@ public class MDefaultElement : UML13.MElement, IDefaultElement {
 
   public virtual void setDefaultElements(ValdeLor.Collections.Set defaultElements) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setDefaultElements");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setDefaultElements");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setDefaultElements");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setDefaultElements");
     if (_ambiguityEnabled && getAmbiguity("_defaultElements") != null)
-      throw new ValdeLor.Collections.AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
+      throw new AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
     if (_monitorEnabled)
       monitor("setDefaultElements", "defaultElements", _defaultElements);
     if ((object) _defaultElements == (object) MBase.UndefinedSet)
@@ -61,11 +61,11 @@ public class MDefaultElement : UML13.MElement, IDefaultElement {
 
   public virtual void addDefaultElement(IModelElement defaultElement) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addDefaultElement");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addDefaultElement");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addDefaultElement");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addDefaultElement");
     if (_ambiguityEnabled && getAmbiguity("_defaultElements") != null)
-      throw new ValdeLor.Collections.AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
+      throw new AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
     if (_monitorEnabled)
       monitor("addDefaultElement", "defaultElements", _defaultElements);
     if (vetoChange((ValdeLor.Collections.Collection) _defaultElements, defaultElement, "defaultElements"))
@@ -83,11 +83,11 @@ public class MDefaultElement : UML13.MElement, IDefaultElement {
 
   public virtual void removeDefaultElement(IModelElement defaultElement) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeDefaultElement");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeDefaultElement");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeDefaultElement");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeDefaultElement");
     if (_ambiguityEnabled && getAmbiguity("_defaultElements") != null)
-      throw new ValdeLor.Collections.AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
+      throw new AmbiguityException("defaultElements", getAmbiguity("_defaultElements"));
     if (_monitorEnabled)
       monitor("removeDefaultElement", "defaultElements", _defaultElements);
     if (vetoChange(defaultElement, (ValdeLor.Collections.Collection) _defaultElements, "defaultElements"))

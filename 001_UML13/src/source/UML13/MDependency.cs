@@ -41,11 +41,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual IMultiplicity getClientMultiplicity() {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClientMultiplicity");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClientMultiplicity");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClientMultiplicity");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClientMultiplicity");
     if (_ambiguityEnabled && getAmbiguity("_clientMultiplicity") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clientMultiplicity", getAmbiguity("_clientMultiplicity"));
+      throw new AmbiguityException("clientMultiplicity", getAmbiguity("_clientMultiplicity"));
     if (_monitorEnabled)
       monitor("getClientMultiplicity", "clientMultiplicity", _clientMultiplicity);
     if ((object) _clientMultiplicity != (object) MBase.UndefinedMultiplicity)
@@ -58,11 +58,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void setClientMultiplicity(IMultiplicity clientMultiplicity) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClientMultiplicity");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClientMultiplicity");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClientMultiplicity");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClientMultiplicity");
     if (_ambiguityEnabled && getAmbiguity("_clientMultiplicity") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clientMultiplicity", getAmbiguity("_clientMultiplicity"));
+      throw new AmbiguityException("clientMultiplicity", getAmbiguity("_clientMultiplicity"));
     if (_monitorEnabled)
       monitor("setClientMultiplicity", "clientMultiplicity", _clientMultiplicity);
     if ((object) _clientMultiplicity == (object) MBase.UndefinedMultiplicity)
@@ -76,11 +76,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual IMultiplicity getSupplierMultiplicity() {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSupplierMultiplicity");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSupplierMultiplicity");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSupplierMultiplicity");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSupplierMultiplicity");
     if (_ambiguityEnabled && getAmbiguity("_supplierMultiplicity") != null)
-      throw new ValdeLor.Collections.AmbiguityException("supplierMultiplicity", getAmbiguity("_supplierMultiplicity"));
+      throw new AmbiguityException("supplierMultiplicity", getAmbiguity("_supplierMultiplicity"));
     if (_monitorEnabled)
       monitor("getSupplierMultiplicity", "supplierMultiplicity", _supplierMultiplicity);
     if ((object) _supplierMultiplicity != (object) MBase.UndefinedMultiplicity)
@@ -93,11 +93,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void setSupplierMultiplicity(IMultiplicity supplierMultiplicity) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSupplierMultiplicity");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSupplierMultiplicity");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSupplierMultiplicity");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSupplierMultiplicity");
     if (_ambiguityEnabled && getAmbiguity("_supplierMultiplicity") != null)
-      throw new ValdeLor.Collections.AmbiguityException("supplierMultiplicity", getAmbiguity("_supplierMultiplicity"));
+      throw new AmbiguityException("supplierMultiplicity", getAmbiguity("_supplierMultiplicity"));
     if (_monitorEnabled)
       monitor("setSupplierMultiplicity", "supplierMultiplicity", _supplierMultiplicity);
     if ((object) _supplierMultiplicity == (object) MBase.UndefinedMultiplicity)
@@ -111,11 +111,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual ValdeLor.Collections.Set getSuppliers() {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSuppliers");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSuppliers");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSuppliers");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getSuppliers");
     if (_ambiguityEnabled && getAmbiguity("_suppliers") != null)
-      throw new ValdeLor.Collections.AmbiguityException("suppliers", getAmbiguity("_suppliers"));
+      throw new AmbiguityException("suppliers", getAmbiguity("_suppliers"));
     if (_monitorEnabled)
       monitor("getSuppliers", "suppliers", _suppliers);
     if ((object) _suppliers != (object) MBase.UndefinedSet)
@@ -128,11 +128,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void setSuppliers(ValdeLor.Collections.Set suppliers) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSuppliers");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSuppliers");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSuppliers");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setSuppliers");
     if (_ambiguityEnabled && getAmbiguity("_suppliers") != null)
-      throw new ValdeLor.Collections.AmbiguityException("suppliers", getAmbiguity("_suppliers"));
+      throw new AmbiguityException("suppliers", getAmbiguity("_suppliers"));
     if (_monitorEnabled)
       monitor("setSuppliers", "suppliers", _suppliers);
     if ((object) _suppliers == (object) MBase.UndefinedSet)
@@ -159,11 +159,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void addSupplier(IModelElement supplier) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addSupplier");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addSupplier");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addSupplier");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addSupplier");
     if (_ambiguityEnabled && getAmbiguity("_suppliers") != null)
-      throw new ValdeLor.Collections.AmbiguityException("suppliers", getAmbiguity("_suppliers"));
+      throw new AmbiguityException("suppliers", getAmbiguity("_suppliers"));
     if (_monitorEnabled)
       monitor("addSupplier", "suppliers", _suppliers);
     if (vetoChange((ValdeLor.Collections.Collection) _suppliers, supplier, "suppliers"))
@@ -181,11 +181,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void removeSupplier(IModelElement supplier) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeSupplier");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeSupplier");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeSupplier");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeSupplier");
     if (_ambiguityEnabled && getAmbiguity("_suppliers") != null)
-      throw new ValdeLor.Collections.AmbiguityException("suppliers", getAmbiguity("_suppliers"));
+      throw new AmbiguityException("suppliers", getAmbiguity("_suppliers"));
     if (_monitorEnabled)
       monitor("removeSupplier", "suppliers", _suppliers);
     if (vetoChange(supplier, (ValdeLor.Collections.Collection) _suppliers, "suppliers"))
@@ -203,11 +203,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual ValdeLor.Collections.Set getClients() {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClients");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClients");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClients");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "getClients");
     if (_ambiguityEnabled && getAmbiguity("_clients") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clients", getAmbiguity("_clients"));
+      throw new AmbiguityException("clients", getAmbiguity("_clients"));
     if (_monitorEnabled)
       monitor("getClients", "clients", _clients);
     if ((object) _clients != (object) MBase.UndefinedSet)
@@ -220,11 +220,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void setClients(ValdeLor.Collections.Set clients) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClients");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClients");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClients");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "setClients");
     if (_ambiguityEnabled && getAmbiguity("_clients") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clients", getAmbiguity("_clients"));
+      throw new AmbiguityException("clients", getAmbiguity("_clients"));
     if (_monitorEnabled)
       monitor("setClients", "clients", _clients);
     if ((object) _clients == (object) MBase.UndefinedSet)
@@ -251,11 +251,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void addClient(IModelElement client) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addClient");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addClient");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addClient");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "addClient");
     if (_ambiguityEnabled && getAmbiguity("_clients") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clients", getAmbiguity("_clients"));
+      throw new AmbiguityException("clients", getAmbiguity("_clients"));
     if (_monitorEnabled)
       monitor("addClient", "clients", _clients);
     if (vetoChange((ValdeLor.Collections.Collection) _clients, client, "clients"))
@@ -273,11 +273,11 @@ public class MDependency : UML13.MRelationship, IDependency {
 
   public virtual void removeClient(IModelElement client) {
     if (_debugSecurityEnabled && !MBase._winSecurityMgr.getIsAccessible())
-      throw new ValdeLor.Collections.WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeClient");
+      throw new WinSecurityException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeClient");
     if (_isDeleted)
-      throw new ValdeLor.Collections.WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeClient");
+      throw new WinDeletionException(com.ms.vjsharp.lang.ObjectImpl.getClass((object) this).getName(), "removeClient");
     if (_ambiguityEnabled && getAmbiguity("_clients") != null)
-      throw new ValdeLor.Collections.AmbiguityException("clients", getAmbiguity("_clients"));
+      throw new AmbiguityException("clients", getAmbiguity("_clients"));
     if (_monitorEnabled)
       monitor("removeClient", "clients", _clients);
     if (vetoChange(client, (ValdeLor.Collections.Collection) _clients, "clients"))

@@ -1,6 +1,5 @@
 using System;
 using ValdeLor.Collections;
-using ValdeLor.Primitive;
 using RationalRose;
 
 namespace UML13

@@ -1,5 +1,6 @@
 using ValdeLor.Collections;
 using System.Windows.Forms;
+using static UML13.MBase;
 
 namespace UML13
 {

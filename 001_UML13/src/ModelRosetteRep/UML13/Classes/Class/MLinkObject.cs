@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ValdeLor.Collections;
 using System.Windows.Forms;
+using static UML13.MBase;
 
 namespace UML13
 {

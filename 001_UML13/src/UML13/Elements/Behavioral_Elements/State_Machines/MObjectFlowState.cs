@@ -1,6 +1,7 @@
 namespace UML13;
 
 using System;
+using static UML13.MBase;
 using Interop.RationalRose;
 using ValdeLor.Collections;
 using com.ms.vjsharp.cor;

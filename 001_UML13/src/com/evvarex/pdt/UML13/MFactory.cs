@@ -1,6 +1,7 @@
 namespace UML13
 {
 	using System;
+	using static UML13.MBase;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 

@@ -1,6 +1,5 @@
 using System;
 using RationalRose;
-using Object = java.lang.Object;
 namespace UML13
 {
 	public partial class MFactory:MElement

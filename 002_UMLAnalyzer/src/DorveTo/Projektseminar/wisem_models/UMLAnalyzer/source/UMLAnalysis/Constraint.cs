@@ -8,7 +8,6 @@ using System.Reflection;
 using ValdeLor.Collections;
 
 using UML13;
-using UML13.Diagrams;
 
 namespace ValdeLor.UMLAnalyzer
 {

@@ -1,0 +1,8 @@
+namespace ValdeLor.Collections
+{
+	public interface Iterator
+	{
+		bool hasNext();
+		object next();
+	}
+}
