@@ -52,6 +52,51 @@ namespace UML13
 					cache((Object)e.next());
 			}
 		}
+		/// <summary>
+		/// Loads every field from the design tool, through its getter.
+		/// </summary>
+		public virtual void cache()
+		{
+			foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+				if (getGetter(field) != null)
+					getGetter(field).Invoke(this, null);
+		}
+		/// <summary>
+		/// Makes every field undefined, so that its getter reads it again from the design tool.
+		/// </summary>
+		public virtual void reset()
+		{
+			foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+				if (getGetter(field) != null && !field.FieldType.IsValueType && field.FieldType != typeof(Object) && field.Name != "_id")
+					field.SetValue(this, null);
+		}
+		/// <summary>
+		/// Reads the element again from the design tool and notifies the fields that changed.
+		/// </summary>
+		public virtual void detectChange()
+		{
+			cache();
+			System.Reflection.FieldInfo[] fields = GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			Object[] values = new Object[fields.Length];
+			for (int i = 0; i < fields.Length; i++)
+				values[i] = fields[i].GetValue(this);
+			updateAllElementsByName(this._name, null);
+			updateAllElementsByName(this._qualifiedName, null);
+			reset();
+			cache();
+			String changes = "";
+			for (int i = 0; i < fields.Length; i++)
+				if (!Object.Equals(values[i], fields[i].GetValue(this)))
+					changes = changes + "[" + fields[i].Name.Substring(1) + "]";
+			if (_changeNotification && changes.Length > 0)
+				MBase._winCommMgr.sendMessage(0, _mbase.MSG_MODIFIED_MODEL_ELEMENT(), this.getID() + " " + changes, this);
+		}
+		private System.Reflection.MethodInfo getGetter(System.Reflection.FieldInfo field)
+		{
+			if (!field.Name.StartsWith("_"))
+				return null;
+			return GetType().GetMethod("get" + field.Name.Substring(1), System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null);
+		}
 		public MElement() 
 		{
 			_ambiguitiesHashtable = new java.util.Hashtable();

@@ -44,7 +44,7 @@ namespace UML13
 		/// </summary>
 		/// <param name="diagramName">Name of the Activity Diagram that should be created.</param>
 		/// <param name="packageInstance">Package name along with the top level package, where the Activity Diagram should be created.</param>
-        public WinActivityDiagram(string diagramName, RationalRose.IPackage packageInstance)
+        public WinActivityDiagram(string diagramName, UML13.IPackage packageInstance)
 		{
             _stateMachine = null;
 

@@ -1,6 +1,8 @@
 using System;
+using System.Reflection;
 
 using ValdeLor.Collections;
+using UML13;
 
 namespace ValdeLor.UMLAnalyzer {
 	class AmbiguityChoiceGenerator {
@@ -14,6 +16,24 @@ namespace ValdeLor.UMLAnalyzer {
 			}
 
 			return filteredValues;
+		}
+
+		/// <summary>
+		/// Candidate values of a field: the model elements of its type, or true/false.
+		/// </summary>
+		public static Sequence Generate(object modelElement, FieldInfo field) {
+			if (field == null)
+				throw new UndefinedModelElementFieldException("no field of " + modelElement);
+			Type type = field.FieldType;
+			if (field.DeclaringType == typeof(MElement) || typeof(Collection).IsAssignableFrom(type))
+				throw new UnchangeableModelElementFieldException(field.Name + " of " + modelElement);
+			if (type == typeof(bool))
+				return new Sequence(new object[] {true, false});
+			if (type == typeof(java.lang.Boolean))
+				return new Sequence(new object[] {new java.lang.Boolean(true), new java.lang.Boolean(false)});
+			if (type.Namespace == "UML13")
+				return FilterByType(MElement._mbase.getAllElements(), type);
+			throw new UndefinedModelElementFieldException(field.Name + " of " + modelElement);
 		}
 	} 
 }

@@ -106,5 +106,15 @@ namespace ValdeLor.UMLAnalyzer {
 				_currentlyColoredElements.Insert(element);
 			}
 		}
+
+		public static void roseHighlightElement(ScopeElement scopeElement) {
+			if (scopeElement != null)
+				roseHighlightElement(scopeElement.getElement() as IElement);
+		}
+
+		public static void roseHighlightElement(IElement element) {
+			if (element != null)
+				element.roseHighlightElement();
+		}
 	}
 }

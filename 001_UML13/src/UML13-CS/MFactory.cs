@@ -268,6 +268,19 @@ namespace UML13
             return target;
         }
 
+        public static IStateVertex getSourceFromTool(ITransition owner, IStateVertex  source)
+        {
+            if (source == MBase.UndefinedStateVertex)  {source=null;} 
+            if (_isRose)
+            {
+                return (IStateVertex)newUnknown(((IRoseTransition)owner.getDesignToolObject()).GetClient());
+            }
+            else if (_isMatlab)
+            {
+            }
+            return source;
+        }
+
         public static void setTargetInTool(ITransition owner, IStateVertex  target)
         {
             if (target == MBase.UndefinedStateVertex)  {return;} 
@@ -312,6 +325,44 @@ namespace UML13
             else if (_isMatlab)
             {
             }
+        }
+
+        public static ValdeLor.Collections.Set getOutgoingsFromTool(IStateVertex owner, ValdeLor.Collections.Set outgoings)
+        {
+            if (outgoings == MBase.UndefinedSet)  {outgoings = newSet();} 
+            if (_isRose)
+            {
+                outgoings = newSet();
+                if (owner.getDesignToolObject() is IRoseStateMachine)
+                {return outgoings;}
+                IRoseTransitionCollection trs = ((IRoseStateVertex) owner.getDesignToolObject()).ParentStateMachine.GetAllTransitions();
+                for (short i = 1; i <= trs.Count; i++)
+                {
+                    if (newUnknown(trs.GetAt(i).GetClient()) == owner) {outgoings.Insert(newTransition(trs.GetAt(i)));}
+                }
+            }
+            else if (_isMatlab)
+            {
+            }
+            return outgoings;
+        }
+
+        public static ICompositeState getContainerFromTool(IStateVertex owner, ICompositeState  container)
+        {
+            if (container == MBase.UndefinedCompositeState)  {container=null;} 
+            if (_isRose)
+            {
+                if (owner.getDesignToolObject() is IRoseStateMachine)
+                {return null;}
+                IRoseItem context = ((IRoseStateVertex) owner.getDesignToolObject()).GetContext();
+                if (context is IRoseStateMachine)
+                {return newCompositeState(context);}
+                return newUnknown(context) as ICompositeState;
+            }
+            else if (_isMatlab)
+            {
+            }
+            return container;
         }
 
         public static ValdeLor.Collections.Set getIncomingsFromTool(IStateVertex owner, ValdeLor.Collections.Set incomings)

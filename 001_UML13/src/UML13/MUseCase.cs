@@ -2,7 +2,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using System.Windows.Forms;
-using Interop.RationalRose;
 using ValdeLor.Collections;
 namespace UML13
 {

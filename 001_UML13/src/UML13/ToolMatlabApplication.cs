@@ -1,7 +1,6 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using Interop.RationalRose;
 using ValdeLor.Collections;
 namespace UML13
 {

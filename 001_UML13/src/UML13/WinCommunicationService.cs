@@ -104,6 +104,25 @@ namespace UML13
 				MElement._mbase.writeToLog(": discarded model elements: " + notificationMessage);
 		}
 
+		public virtual void sendMessage(int origin, int type, System.String description, System.Object reference)
+		{
+			this.sendMessage(origin, - 1, type, description, reference);
+		}
+
+		public virtual void sendMessage(int origin, int destination, int type, System.String description, System.Object reference)
+		{
+			WinMessage msg = MFactory.newWinMessage();
+			msg.setID(this.getNextMsgId());
+			msg.setOrigin(origin);
+			msg.setDestination(destination);
+			msg.setType(type);
+			msg.setDescription(description);
+			msg.setReference(reference);
+			this.queue[msg.getID() % this.queue.Length] = msg;
+			if (MElement._writeChangeNotificationsToLog)
+				this.writeMessage(type, description);
+		}
+
 		public virtual bool isRegistered(int tool_id)
 		{
 			if (this.getClientTool(tool_id) == null)

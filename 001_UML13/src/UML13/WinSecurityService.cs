@@ -87,6 +87,38 @@ public partial class WinSecurityService
 		return m_Enabled;
 	}
 
+	public virtual bool Lock(int timeOut)
+	{
+		m_LockTimeout = timeOut;
+		if ( m_Enabled && !lockMutex() )
+		{
+			return false;
+		}
+		if ( m_LockCounter++ == 0 )
+		{
+			lockDesignTool();
+			MElement._mbase.detectChangeAll();
+		}
+		return true;
+	}
+
+	public virtual bool Unlock()
+	{
+		if ( m_LockCounter == 0 )
+		{
+			return false;
+		}
+		if ( --m_LockCounter == 0 )
+		{
+			unlockDesignTool();
+		}
+		if ( m_Enabled )
+		{
+			unlockMutex();
+		}
+		return true;
+	}
+
 	public virtual void unlockAll()
 	{
 		do

@@ -519,6 +519,20 @@ namespace UML13
         [com.ms.vjsharp.cor.JavaFlags(8)]
         public static Sequence listOfAffectedElements;
         
+        public MBase()
+        {
+            MElement._mbase = this;
+            MElement._listOfElements = new java.util.Hashtable();
+            MElement._allElementsByName = new java.util.Hashtable();
+            MElement._elementsVisited = new Sequence();
+            MBase._winSecurityMgr = new WinSecurityService();
+            MBase._winCommMgr = new WinCommunicationService();
+            MBase._winBase = new WinBase();
+            MBase.listOfAffectedElements = new Sequence();
+            MBase.listOfPreviouslySelectedElements = new Set();
+            MBase.initialize();
+        }
+
         public virtual void shutdown()
         {
             if (!_winSecurityMgr.getIsAccessible())
@@ -3706,6 +3720,201 @@ namespace UML13
                 this.dispose();
                 this.cache();
             }
+        }
+
+        public virtual bool findDesignTool(string designToolName)
+        {
+            MElement._isRose = designToolName.Equals("Rational Rose") && MBase._designToolObject is RationalRose.IRoseApplication;
+            MElement._caching = true;
+            this.setDesignTool(MBase._designToolObject);
+            MBase._isInProcessWithDesignTool = MElement._isRose;
+            this.setChangeNotification(MElement._isRose);
+            return this.getIsConnectedToDesignTool();
+        }
+
+        public virtual bool getIsDesignToolAlive()
+        {
+            if (MElement._isRose)
+            {
+                return MBase._designToolObject is RationalRose.IRoseApplication && ((RationalRose.IRoseApplication)MBase._designToolObject).CurrentModel != null;
+            }
+            return MBase._designToolObject != null;
+        }
+
+        public virtual bool createDesignTool(string designToolName)
+        {
+            return this.findDesignTool(designToolName);
+        }
+
+        public virtual Set getSelectedElementsFromDesignTool()
+        {
+            Set set = MFactory.newSet();
+            if (!MElement._isRose || !this.getIsConnectedToDesignTool())
+            {
+                return set;
+            }
+            Iterator iterator = WinBase.getAllDiagrams().Iterator();
+            while (iterator.hasNext())
+            {
+                RationalRose.IRoseItemCollection selectedItems = ((RationalRose.RoseDiagram)((WinDiagram)iterator.next()).getDesignToolObject()).GetSelectedItems();
+                for (short i = 1; i <= selectedItems.Count; i++)
+                {
+                    IElement element = MFactory.newUnknown(selectedItems.GetAt(i));
+                    if (element != null)
+                    {
+                        set.Insert(element);
+                    }
+                }
+            }
+            return set;
+        }
+
+        public virtual object instantiateThirdPartyTool(string toolName)
+        {
+            Type type = Type.GetTypeFromProgID(toolName);
+            return type == null ? null : Activator.CreateInstance(type);
+        }
+
+        public virtual void disposeThirdPartyTool(object tool)
+        {
+            if (tool != null && System.Runtime.InteropServices.Marshal.IsComObject(tool))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(tool);
+            }
+        }
+
+        public virtual void loadModelFile(string aFileName)
+        {
+        }
+
+        public virtual void getDOT(string fileName, Collection elements)
+        {
+        }
+
+        public override void cache()
+        {
+            if (!this.getIsConnectedToDesignTool())
+            {
+                return;
+            }
+            MBase._winBase.cache();
+            MElement.cache(this.getPackages());
+            MElement.cache(this.getClasses());
+            MElement.cache(this.getClassifiers());
+            MElement.cache(this.getRelationships());
+            MElement.cache(this.getInstances());
+            MElement.cache(this.getStateMachines());
+            MElement.cache(this.getActivityGraphs());
+            MElement.cache(this.getCollaborations());
+            MElement.cache(this.getInteractions());
+        }
+
+        public override void dispose()
+        {
+            MElement._listOfElements = new java.util.Hashtable();
+            MElement._allElementsByName = new java.util.Hashtable();
+            MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
+            MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
+            WinBase.dispose();
+        }
+
+        public virtual void resetAll()
+        {
+            MElement.reset(this.getAllElements());
+        }
+
+        public virtual void setRegistryInfo()
+        {
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\UML13");
+            key.SetValue("Caching", this.getCaching());
+            key.SetValue("ChangeNotification", this.getChangeNotification());
+            key.SetValue("SecurityEnabled", this.getSecurityEnabled());
+            key.SetValue("WriteChangeNotificationsToLog", this.getWriteChangeNotificationsToLog());
+            key.Close();
+        }
+
+        // what changed in the design tool since the last time: new and deleted elements, modified fields, the selection
+        public virtual void detectChange(bool all)
+        {
+            if (!this.getIsConnectedToDesignTool() || MElement._ambiguityEnabled)
+            {
+                return;
+            }
+            Set selectedElements = this.getSelectedElementsFromDesignTool();
+            if (!selectedElements.Equals(MBase.listOfPreviouslySelectedElements))
+            {
+                MBase.listOfPreviouslySelectedElements = selectedElements;
+                this.sendMessage(0, this.MSG_MOUSE_EVENT(), "selection", null);
+            }
+            Set elements = all ? this.getAllElements() : MBase.listOfAffectedElements.ToSet();
+            bool batchCaching = MElement._batchCaching;
+            bool batchChangeNotification = MElement._batchChangeNotification;
+            MElement._batchCaching = true;
+            MElement._batchChangeNotification = true;
+            try
+            {
+                if (all)
+                {
+                    MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
+                    MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
+                    MBase._winBase.cache();
+                }
+                Iterator iterator = elements.Iterator();
+                while (iterator.hasNext())
+                {
+                    IElement element = (IElement)iterator.next();
+                    if (!element.getIsDeleted())
+                    {
+                        element.detectChange();
+                    }
+                }
+                if (all)
+                {
+                    elements.Minus(this.getReachableElements()).Invoke("dispose");
+                }
+            }
+            finally
+            {
+                MBase.listOfAffectedElements = new Sequence();
+                MElement._batchCaching = batchCaching;
+                MElement._batchChangeNotification = batchChangeNotification;
+            }
+        }
+
+        // the elements the model's sets lead to, through the fields of the elements
+        private Set getReachableElements()
+        {
+            Set reached = MFactory.newSet();
+            Sequence toVisit = new Sequence();
+            toVisit.InsertAll(this.getPackages());
+            toVisit.InsertAll(this.getClasses());
+            toVisit.InsertAll(this.getClassifiers());
+            toVisit.InsertAll(this.getRelationships());
+            toVisit.InsertAll(this.getInstances());
+            toVisit.InsertAll(this.getStateMachines());
+            toVisit.InsertAll(this.getActivityGraphs());
+            toVisit.InsertAll(this.getCollaborations());
+            toVisit.InsertAll(this.getInteractions());
+            for (int i = 0; i < toVisit.Size(); i++)
+            {
+                object element = toVisit.GetAt(i);
+                if (element is MElement && reached.Insert(element))
+                {
+                    foreach (System.Reflection.FieldInfo field in element.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                    {
+                        object value = field.GetValue(element);
+                        if (value is Collection)
+                        {
+                            toVisit.InsertAll((Collection)value);
+                        }
+                        else if (value is MElement)
+                        {
+                            toVisit.Insert(value);
+                        }
+                    }
+                }
+            }
+            return reached;
         }
 
         public virtual WinSecurityService getWinSecurityService()

@@ -32,5 +32,10 @@ namespace ValdeLor.UMLAnalyzer {
 		public static void resetAll() {
 			_self._details.Nodes.Clear();
 		}
+
+		public override void Reset() {
+			base.Reset();
+			_rootNodes.Clear();
+		}
 	}
 }

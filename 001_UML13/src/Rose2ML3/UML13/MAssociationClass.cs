@@ -1,5 +1,4 @@
 using System;
-using Interop.RationalRose;
 using ValdeLor.Collections;
 namespace UML13
 {

@@ -255,6 +255,15 @@ namespace UML13
 			}
 		}
 		
+		public virtual void  highlightElement(IModelElement element)
+		{
+			if (!containsElement(element))
+				addElement(element);
+			show();
+			unselectAllElements();
+			selectElement(element);
+		}
+		
 		public virtual void  unselectElement(IModelElement element)
 		{
 			if (element == null || !containsElement(element))

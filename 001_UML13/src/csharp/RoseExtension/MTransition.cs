@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Rose;
 
 using static UML13.MBase;
 

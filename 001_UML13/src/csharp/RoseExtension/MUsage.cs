@@ -1,5 +1,4 @@
 using System;
-using Rose;
 using System.Windows;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Rational.Rose;
 using ValdeLor.Collections;
 using UML13 ;
 using static UML13.MBase;

@@ -11,6 +11,7 @@ namespace ValdeLor.UMLAnalyzer
 		// Called by ADD-IN manager
 		public void checkConsistency(object roseApplication)
 		{
+			UML13.MBase._designToolObject = roseApplication;
 			ValdeLor.UMLAnalyzer.UMLAnalyzer.Main(null);
 		}
 	}

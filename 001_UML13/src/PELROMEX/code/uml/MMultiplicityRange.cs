@@ -31,6 +31,21 @@ namespace UML13
 			this.setUpper(upper);
 		}
 		
+		public MMultiplicityRange(String cardinality) : base()
+		{
+			String[] bounds = cardinality.Split(new String[] {".."}, StringSplitOptions.None);
+			this._lower = parseBound(bounds[0]);
+			this._upper = parseBound(bounds[bounds.Length - 1]);
+			if (bounds.Length == 1 && this._lower.intValue() == 2147483647)
+				this._lower = new Integer(0);
+		}
+		
+		private static Integer parseBound(String bound)
+		{
+			bound = bound.Trim();
+			return new Integer(bound.Equals("*") || bound.Equals("n") ? 2147483647 : Int32.Parse(bound));
+		}
+		
 		public virtual Integer getLower()
 		{
 			return this._lower;

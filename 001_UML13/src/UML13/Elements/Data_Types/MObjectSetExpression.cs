@@ -1,6 +1,5 @@
 namespace UML13;
 
-using Interop.RationalRose;
 using ValdeLor.Collections;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

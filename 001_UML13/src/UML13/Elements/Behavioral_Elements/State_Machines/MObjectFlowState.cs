@@ -2,7 +2,6 @@ namespace UML13;
 
 using System;
 using static UML13.MBase;
-using Interop.RationalRose;
 using ValdeLor.Collections;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

@@ -1,7 +1,6 @@
 namespace UML13;
 
 using System;
-using Interop.RationalRose;
 using ValdeLor.Collections;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

@@ -495,6 +495,31 @@ public partial class MFactory : MElement
 	} 
 	
 	
+	public static IStereotype get_StereotypeFromTool(IModelElement owner, IStereotype stereotype) 
+	{
+		if (stereotype == UndefinedStereotype)
+			stereotype = null;
+		//endif
+		
+		if (_isRose)
+		{
+			if (owner.getDesignToolObject() is RationalRose.IRoseItem && ((RationalRose.IRoseItem)owner.getDesignToolObject()).Stereotype.Length > 0)
+			{
+				System.String name = ((RationalRose.IRoseItem)owner.getDesignToolObject()).Stereotype;
+				foreach (object element in _mbase.findModelElementByName(name))
+					if (element is IStereotype)
+						return (IStereotype)element;
+				stereotype = newStereotype(name);
+			}
+		}
+		else if (_isMatlab)
+		{
+		}
+		//endif
+		
+		return stereotype;
+	} 
+	
 	public static void setStereotypeInTool(IModelElement owner, IStereotype stereotype) 
 	{
 		if (stereotype == UndefinedStereotype)

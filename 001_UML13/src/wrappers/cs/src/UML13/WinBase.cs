@@ -1161,6 +1161,58 @@ namespace UML13
 			return true;
 		}
 		//******************************************************************************
+		// any element: the upload method of its type
+		public static bool upload(System.Object o)
+		{
+			if (o is IModel)
+				return upload((IModel)o);
+			if (o is IActor)
+				return upload((IActor)o);
+			if (o is IUseCase)
+				return upload((IUseCase)o);
+			if (o is IClass)
+				return upload((IClass)o);
+			if (o is IAssociation)
+				return upload((IAssociation)o);
+			if (o is IAssociationEnd)
+				return upload((IAssociationEnd)o);
+			if (o is IAttribute)
+				return upload((IAttribute)o);
+			if (o is IOperation)
+				return upload((IOperation)o);
+			if (o is IParameter)
+				return upload((IParameter)o);
+			if (o is IDependency)
+				return upload((IDependency)o);
+			if (o is IGeneralization)
+				return upload((IGeneralization)o);
+			if (o is IStateMachine)
+				return upload((IStateMachine)o);
+			if (o is ICompositeState)
+				return upload((ICompositeState)o);
+			if (o is IFinalState)
+				return upload((IFinalState)o);
+			if (o is ISimpleState)
+				return upload((ISimpleState)o);
+			if (o is IPseudostate)
+				return upload((IPseudostate)o);
+			if (o is ITransition)
+				return upload((ITransition)o);
+			if (o is IEvent)
+				return upload((IEvent)o);
+			if (o is IGuard)
+				return upload((IGuard)o);
+			if (o is IAction)
+				return upload((IAction)o);
+			if (o is IStereotype)
+				return upload((IStereotype)o);
+			if (o is IPseudostateKind)
+				return upload((IPseudostateKind)o);
+			if (o is Set)
+				return upload((Set)o);
+			return false;
+		}
+		//******************************************************************************
 		// Set of various element types.
 		public static bool upload(Set items)
 		{

@@ -1,27 +1,9 @@
 using System;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
-using RoseModelLib = UML13_RoseModelLib_.RoseModelLib;
-using IRoseApplication = UML13_IRoseApplication.IRoseApplication;
-using IRoseModel = UML13_IRoseModel.IRoseModel;
-using IRoseAccentDoc = UML13_IRoseAccentDoc.IRoseAccentDoc;
-using IRoseAccentWindow = UML13_IRoseAccentWindow.IRoseAccentWindow;
-using IRoseAccentManager = UML13_IRoseAccentManager.IRoseAccentManager;
-using IRoseScript = UML13_IRoseScript.IRoseScript;
-using IRoseDebug = UML13_IRoseDebug.IRoseDebug;
-using RoseDebugLib = UML13_RoseDebugLib_.RoseDebugLib;
 
-using ILpType = UML13.ILpType;
-using LpType = UML13.LpType;
-using ILpClass = UML13.ILpClass;
-using LpClass = UML13.LpClass;
-using ILpModel = UML13.ILpModel;
-using LpModel = UML13.LpModel;
-using ILpOperation = UML13.ILpOperation;
-using LpOperation = UML13.LpOperation;
 using IMethod = UML13.IMethod;
 using Method = UML13.MMethod;
-using ModelElement_Core = UML13.ModelElement_Core;
 using IProcedureExpression = UML13.IProcedureExpression;
 using System.Collections;
 using IEnumerator = System.Collections.IEnumerator;
