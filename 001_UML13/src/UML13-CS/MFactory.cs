@@ -242,7 +242,7 @@ namespace UML13
             if (target == MBase.UndefinedStateVertex)  {target=null;} 
             if (_isRose)
             {
-                    return newUnknown(((IRoseTransition)owner.getDesignToolObject()).GetTargetStateVertex());
+                    return (IStateVertex)newUnknown(((IRoseTransition)owner.getDesignToolObject()).GetTargetStateVertex());
                 
             }
             else if (_isMatlab)

@@ -140,7 +140,7 @@ public partial class MDLParser {
 
   // name of what opens at the parenthesis, e.g. Class in (object Class "Car"; its quoted name goes to value
   private string getName(int index, string line) {
-    string[] words = StringImpl.substring(line, index + 1).Split(new char[] {' ', '\t'}, 3, System.StringSplitOptions.RemoveEmptyEntries);
+    string[] words = StringImpl.substring(line, index + 1).Split(new char[] {' ', '\t'}, 3, global::System.StringSplitOptions.RemoveEmptyEntries);
     value = words.Length > 2 ? words[2] : "";
     return words.Length > 1 ? words[1] : (words.Length > 0 ? words[0] : "");
   }

@@ -3,9 +3,9 @@ using com.ms.vjsharp.cor;
 using ValdeLor.Collections;
 namespace UML13
 {
-	[JavaInterfaces("1;UML13/IDataType;")]
+	[JavaInterfaces("1;UML13/IEnumeration;")]
 	[JavaInterface()]
-	public interface ICallConcurrencyKind : UML13.IDataType
+	public interface ICallConcurrencyKind : UML13.IEnumeration
 	{
 		bool Equals(Object o);
 

@@ -1,0 +1,10 @@
+using com.ms.vjsharp.cor;
+using ValdeLor.Collections;
+namespace UML13
+{
+	[JavaInterfaces("1;UML13/IInstance;")]
+	[JavaInterface()]
+	public interface IObject : UML13.IInstance
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using com.ms.vjsharp.cor;
+using ValdeLor.Collections;
+namespace UML13
+{
+	[JavaInterfaces("1;UML13/IDependency;")]
+	[JavaInterface()]
+	public interface IUsage : UML13.IDependency
+	{
+	}
+}
