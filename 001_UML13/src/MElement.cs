@@ -66,30 +66,62 @@ namespace UML13
 		/// </summary>
 		public virtual void reset()
 		{
-			foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
-				if (getGetter(field) != null && !field.FieldType.IsValueType && field.FieldType != typeof(Object) && field.Name != "_id")
-					field.SetValue(this, null);
+			if (this._toolObject == null)
+				return;
+			System.Reflection.FieldInfo[] fields = GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			_valuesBeforeReset = new Object[fields.Length];
+			for (int i = 0; i < fields.Length; i++)
+				_valuesBeforeReset[i] = fields[i].GetValue(this);
+			updateAllElementsByName(this._name, null);
+			updateAllElementsByName(this._qualifiedName, null);
+			foreach (System.Reflection.FieldInfo field in fields)
+				if (getGetter(field) != null && field.Name != "_id" && MBase.getUndefined(field.FieldType) != null)
+					field.SetValue(this, MBase.getUndefined(field.FieldType));
 		}
+		private Object[] _valuesBeforeReset;
 		/// <summary>
-		/// Reads the element again from the design tool and notifies the fields that changed.
+		/// Notes in the change list the fields that the design tool changed since the last reset (or reads the element again).
 		/// </summary>
 		public virtual void detectChange()
 		{
-			cache();
+			if (this._toolObject == null)
+				return;
+			if (_valuesBeforeReset == null)
+			{
+				cache();
+				reset();
+				cache();
+			}
 			System.Reflection.FieldInfo[] fields = GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-			Object[] values = new Object[fields.Length];
 			for (int i = 0; i < fields.Length; i++)
-				values[i] = fields[i].GetValue(this);
-			updateAllElementsByName(this._name, null);
-			updateAllElementsByName(this._qualifiedName, null);
-			reset();
-			cache();
-			String changes = "";
-			for (int i = 0; i < fields.Length; i++)
-				if (!Object.Equals(values[i], fields[i].GetValue(this)))
-					changes = changes + "[" + fields[i].Name.Substring(1) + "]";
-			if (_changeNotification && changes.Length > 0)
-				MBase._winCommMgr.sendMessage(0, _mbase.MSG_MODIFIED_MODEL_ELEMENT(), this.getID() + " " + changes, this);
+				if (getGetter(fields[i]) == null)
+					continue;
+				else if (isSame(_valuesBeforeReset[i], fields[i].GetValue(this)))
+					fields[i].SetValue(this, _valuesBeforeReset[i]);
+				else if (this._changeList.IndexOf("[" + fields[i].Name.Substring(1) + "]") < 0)
+					this._changeList = this._changeList + "[" + fields[i].Name.Substring(1) + "]";
+			_valuesBeforeReset = null;
+			if (this._changeList.Length > 0 && !MBase.listOfAffectedElements.Contains((Object)this))
+				MBase.listOfAffectedElements.Insert((Object)this);
+		}
+		// the same in the design tool: equal, the same elements, or elements made anew for what has no object in the tool
+		private static bool isSame(Object a, Object b)
+		{
+			if (Object.Equals(a, b))
+				return true;
+			if (a is MElement && b is MElement)
+				return ((MElement)a)._toolObject == null && ((MElement)b)._toolObject == null && a.GetType() == b.GetType() && Object.Equals(((MElement)a).getName(), ((MElement)b).getName());
+			if (!(a is Collection) || !(b is Collection) || ((Collection)a).Size() != ((Collection)b).Size())
+				return false;
+			foreach (Object x in (Collection)a)
+			{
+				bool found = false;
+				foreach (Object y in (Collection)b)
+					found = found || isSame(x, y);
+				if (!found)
+					return false;
+			}
+			return true;
 		}
 		private System.Reflection.MethodInfo getGetter(System.Reflection.FieldInfo field)
 		{

@@ -10,7 +10,7 @@ namespace RationalRose
 		public short Count => (short)Items.Count;
 		public T GetAt(short index) => Items[index - 1];
 		public T Add(T item) { if (Owner != null && item is RoseElementImpl e) e.Parent = Owner; Items.Add(item); return item; }
-		public bool Remove(T item) => Items.Remove(item);
+		public bool Remove(T item) { if (Owner != null && item is RoseElementImpl e && Items.Contains(item)) e.Deleted = true; return Items.Remove(item); }
 	}
 
 	static class RoseCollections

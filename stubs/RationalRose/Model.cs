@@ -21,10 +21,12 @@ namespace RationalRose
 		string name;
 		public RoseElementImpl(string name) { Name = name; }
 		public RoseElementImpl Parent { get; internal set; }
-		public string Name { get => name; set => name = value ?? ""; }
+		internal bool Deleted;
+		bool IsDeleted => Deleted || Parent != null && Parent.IsDeleted;
+		public string Name { get => IsDeleted ? throw new System.Runtime.InteropServices.COMException("The item has been deleted.") : name; set => name = value ?? ""; }
 		public IRoseModel Model => Up<RoseModelImpl>();
 		internal T Up<T>() where T : class => this as T ?? Parent?.Up<T>();
-		public string GetUniqueID() => id;
+		public string GetUniqueID() => IsDeleted ? throw new System.Runtime.InteropServices.COMException("The item has been deleted.") : id;
 		public string GetQualifiedName() => Parent == null || Parent is IRoseModel ? Name : Parent.GetQualifiedName() + "::" + Name;
 		public string GetPropertyClassName() { var n = GetType().Name; return n.StartsWith("Rose") && n.EndsWith("Impl") ? n.Substring(4, n.Length - 8) : n; }
 		RoseDefaultModelPropertiesImpl Defaults => Up<RoseModelImpl>()?.Defaults;

@@ -45,7 +45,8 @@ namespace java.util
 	public class Hashtable
 	{
 		private readonly System.Collections.Hashtable table = new System.Collections.Hashtable();
-		public object get(object key) { return table[key]; }
+		// an undefined (null) key is found nowhere
+		public object get(object key) { return key == null ? null : table[key]; }
 		public bool containsKey(object key) { return table.ContainsKey(key); }
 		public void clear() { table.Clear(); }
 		public Enumeration elements() { return new ListEnumeration(table.Values); }
@@ -59,7 +60,9 @@ namespace java.util
 
 		public object remove(object key)
 		{
-			object old = table[key];
+			object old = get(key);
+			if (key == null)
+				return old;
 			table.Remove(key);
 			return old;
 		}

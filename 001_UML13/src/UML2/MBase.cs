@@ -519,11 +519,40 @@ namespace UML13
         [com.ms.vjsharp.cor.JavaFlags(8)]
         public static Sequence listOfAffectedElements;
         
+        // the undefined values: not yet read from the design tool (null is a value that was read)
+        static MBase()
+        {
+            MBase.UndefinedString = "";
+            MBase.UndefinedBoolean = new java.lang.Boolean(false);
+            MBase.UndefinedInteger = new java.lang.Integer(0);
+            MBase.UndefinedDouble = new java.lang.Double(0);
+            MBase.UndefinedSet = new Set();
+            MBase.UndefinedSequence = new Sequence();
+            MBase.UndefinedBag = new Bag();
+            foreach (System.Reflection.FieldInfo field in typeof(MBase).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                if (field.Name.StartsWith("Undefined") && field.FieldType.IsInterface)
+                {
+                    field.SetValue(null, Activator.CreateInstance(typeof(MBase).Assembly.GetType("UML13.M" + field.FieldType.Name.Substring(1))));
+                }
+            }
+        }
+
+        public static object getUndefined(Type type)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(MBase).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                if (field.Name.StartsWith("Undefined") && field.FieldType == type)
+                {
+                    return field.GetValue(null);
+                }
+            }
+            return null;
+        }
+
         public MBase()
         {
             MElement._mbase = this;
-            MElement._listOfElements = new java.util.Hashtable();
-            MElement._allElementsByName = new java.util.Hashtable();
             MElement._elementsVisited = new Sequence();
             MBase._winSecurityMgr = new WinSecurityService();
             MBase._winCommMgr = new WinCommunicationService();
@@ -531,6 +560,7 @@ namespace UML13
             MBase.listOfAffectedElements = new Sequence();
             MBase.listOfPreviouslySelectedElements = new Set();
             MBase.initialize();
+            this.dispose();
         }
 
         public virtual void shutdown()
@@ -3797,7 +3827,6 @@ namespace UML13
             {
                 return;
             }
-            MBase._winBase.cache();
             MElement.cache(this.getPackages());
             MElement.cache(this.getClasses());
             MElement.cache(this.getClassifiers());
@@ -3807,6 +3836,7 @@ namespace UML13
             MElement.cache(this.getActivityGraphs());
             MElement.cache(this.getCollaborations());
             MElement.cache(this.getInteractions());
+            WinBase.getAllDiagrams();
         }
 
         public override void dispose()
@@ -3833,7 +3863,7 @@ namespace UML13
             key.Close();
         }
 
-        // what changed in the design tool since the last time: new and deleted elements, modified fields, the selection
+        // what changed in the design tool since the last time: the selection, and with all new, deleted and modified elements
         public virtual void detectChange(bool all)
         {
             if (!this.getIsConnectedToDesignTool() || MElement._ambiguityEnabled)
@@ -3846,43 +3876,42 @@ namespace UML13
                 MBase.listOfPreviouslySelectedElements = selectedElements;
                 this.sendMessage(0, this.MSG_MOUSE_EVENT(), "selection", null);
             }
-            Set elements = all ? this.getAllElements() : MBase.listOfAffectedElements.ToSet();
-            bool batchCaching = MElement._batchCaching;
-            bool batchChangeNotification = MElement._batchChangeNotification;
-            MElement._batchCaching = true;
-            MElement._batchChangeNotification = true;
-            try
+            if (all)
             {
-                if (all)
-                {
-                    MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
-                    MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
-                    MBase._winBase.cache();
-                }
-                Iterator iterator = elements.Iterator();
-                while (iterator.hasNext())
-                {
-                    IElement element = (IElement)iterator.next();
-                    if (!element.getIsDeleted())
-                    {
-                        element.detectChange();
-                    }
-                }
-                if (all)
-                {
-                    elements.Minus(this.getReachableElements()).Invoke("dispose");
-                }
-            }
-            finally
-            {
-                MBase.listOfAffectedElements = new Sequence();
+                Set known = this.getAllElements();
+                Set elements = known.Minus(WinBase.getAllDiagrams());
+                bool changeNotification = MElement._changeNotification;
+                bool batchCaching = MElement._batchCaching;
+                MElement._changeNotification = false;
+                MElement._batchCaching = true;
+                MElement.reset(elements);
+                MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
+                MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
+                Set unread = MFactory.newSet();
+                elements.Intersection(this.getReachableElements(true, unread)).Invoke("detectChange");
+                Set reachable = this.getReachableElements(false, unread);
+                this.getAllElements().Minus(known).Minus(reachable).Invoke("dispose");
+                MElement._changeNotification = changeNotification;
                 MElement._batchCaching = batchCaching;
-                MElement._batchChangeNotification = batchChangeNotification;
+                elements.Minus(reachable).Invoke("dispose");
+                this.getAllElements().Minus(known).Invoke("vetoNew");
             }
+            Iterator iterator = MBase.listOfAffectedElements.Iterator();
+            while (iterator.hasNext())
+            {
+                MElement element = (MElement)iterator.next();
+                if (MElement._changeNotification && !element._isDeleted && element._changeList.Length > 0)
+                {
+                    this.sendMessage(0, this.MSG_MODIFIED_MODEL_ELEMENT(), element.getID() + " " + element._changeList, element);
+                }
+                element._changeList = "";
+            }
+            MBase.listOfAffectedElements = new Sequence();
         }
 
-        // the elements the model's sets lead to, through the fields of the elements
-        private Set getReachableElements()
+        // the elements the model's sets and diagrams lead to, through the fields of the elements; when cache, each is read
+        // again from the design tool, and one that the tool no longer has (reading it fails) is left out and noted in unread
+        private Set getReachableElements(bool cache, Set unread)
         {
             Set reached = MFactory.newSet();
             Sequence toVisit = new Sequence();
@@ -3895,11 +3924,29 @@ namespace UML13
             toVisit.InsertAll(this.getActivityGraphs());
             toVisit.InsertAll(this.getCollaborations());
             toVisit.InsertAll(this.getInteractions());
+            toVisit.InsertAll(WinBase.getAllDiagrams());
             for (int i = 0; i < toVisit.Size(); i++)
             {
                 object element = toVisit.GetAt(i);
-                if (element is MElement && reached.Insert(element))
+                if (element is MElement && !unread.Contains(element) && reached.Insert(element))
                 {
+                    try
+                    {
+                        if (cache && ((MElement)element)._toolObject is RationalRose.IRoseElement)
+                        {
+                            string alive = ((RationalRose.IRoseElement)((MElement)element)._toolObject).Name;
+                        }
+                        if (cache)
+                        {
+                            ((MElement)element).cache();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        reached.Remove(element);
+                        unread.Insert(element);
+                        continue;
+                    }
                     foreach (System.Reflection.FieldInfo field in element.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
                     {
                         object value = field.GetValue(element);
