@@ -1,0 +1,6 @@
+namespace ValdeLor.UMLAnalyzer {
+
+	public enum EvaluationTriggerEnum {
+		UserTriggered, ChangeTriggered
+	}
+}

@@ -1,0 +1,7 @@
+namespace ValdeLor.UMLAnalyzer
+{
+    public enum ScopeElementUsageEnum
+    {
+        ConsistenciesOnly, InconsistenciesOnly, ConsistenciesAndInconsistencies, NotUsed
+    }
+}

@@ -1,0 +1,7 @@
+namespace ValdeLor.UMLAnalyzer
+{
+	public enum ScopeMatchEnum
+	{
+		EXACT, ASSIGNABLE
+	}
+}
