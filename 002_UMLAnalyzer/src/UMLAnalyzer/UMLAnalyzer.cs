@@ -160,6 +160,8 @@ namespace ValdeLor.UMLAnalyzer
 
 			base.Dispose( disposing );
 
+			if (!disposing) return;
+
 			Reset();
 
 			Application.Exit();
