@@ -123,11 +123,12 @@ namespace UML13
 			}
 			return true;
 		}
+		private static System.Collections.Hashtable _getters = new System.Collections.Hashtable();
 		private System.Reflection.MethodInfo getGetter(System.Reflection.FieldInfo field)
 		{
-			if (!field.Name.StartsWith("_"))
-				return null;
-			return GetType().GetMethod("get" + field.Name.Substring(1), System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null);
+			if (!_getters.ContainsKey(field))
+				_getters[field] = field.Name.StartsWith("_") ? GetType().GetMethod("get" + field.Name.Substring(1), System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null) : null;
+			return (System.Reflection.MethodInfo)_getters[field];
 		}
 		public MElement() 
 		{

@@ -535,19 +535,18 @@ namespace UML13
                 {
                     field.SetValue(null, Activator.CreateInstance(typeof(MBase).Assembly.GetType("UML13.M" + field.FieldType.Name.Substring(1))));
                 }
+                if (field.Name.StartsWith("Undefined"))
+                {
+                    MBase._undefinedValues[field.FieldType] = field.GetValue(null);
+                }
             }
         }
 
+        private static System.Collections.Hashtable _undefinedValues = new System.Collections.Hashtable();
+
         public static object getUndefined(Type type)
         {
-            foreach (System.Reflection.FieldInfo field in typeof(MBase).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
-            {
-                if (field.Name.StartsWith("Undefined") && field.FieldType == type)
-                {
-                    return field.GetValue(null);
-                }
-            }
-            return null;
+            return MBase._undefinedValues[type];
         }
 
         public MBase()
