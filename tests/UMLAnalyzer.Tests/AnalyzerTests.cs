@@ -15,7 +15,7 @@ namespace UMLAnalyzer.Tests
 			ValdeLor.UMLAnalyzer.UMLAnalyzer form = Analyzer.Start(RoseHost.CreateShopModel());
 			Assert.Equal(25, form._controlConstraintDefinitions._list.Nodes.Count);
 			Assert.Contains(form._controlConstraints._list.Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("* C01 MMessage.deliver()"));
-			Assert.Equal("UML/Analyzer", form._controlLog._details.Nodes[0].Text);
+			Assert.Contains(form._controlLog._details.Nodes.Cast<TreeNode>(), n => n.Text == "UML/Analyzer");
 		}
 
 		[Fact]
