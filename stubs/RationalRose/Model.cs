@@ -182,7 +182,7 @@ namespace RationalRose
 		IRoseAttributeCollection IRoseClass.Attributes => Attributes;
 		IRoseOperationCollection IRoseClass.Operations => Operations;
 		IRoseParameterCollection IRoseClass.Parameters => Parameters;
-		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("Public");
+		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("PublicAccess", "ProtectedAccess", "PrivateAccess", "ImplementationAccess");
 		public IRoseRichType Concurrency { get; } = new RoseRichTypeImpl("Sequential");
 		public IRoseAttribute AddAttribute(string name, string type, string initValue) => Attributes.Add(new RoseAttributeImpl(name) { Type = type, InitValue = initValue });
 		public IRoseOperation AddOperation(string name, string returnType) => Operations.Add(new RoseOperationImpl(name) { ReturnType = returnType });
@@ -213,7 +213,7 @@ namespace RationalRose
 		public string InitValue { get; set; } = "";
 		public bool Static { get; set; }
 		public bool Derived { get; set; }
-		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("Public");
+		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("PublicAccess", "ProtectedAccess", "PrivateAccess", "ImplementationAccess");
 	}
 
 	public class RoseOperationImpl : RoseItemImpl, IRoseOperation
@@ -223,7 +223,7 @@ namespace RationalRose
 		public IRoseClass ParentClass => Parent as IRoseClass;
 		public string ReturnType { get; set; } = "";
 		IRoseParameterCollection IRoseOperation.Parameters => Parameters;
-		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("Public");
+		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("PublicAccess", "ProtectedAccess", "PrivateAccess", "ImplementationAccess");
 		public IRoseRichType Concurrency { get; } = new RoseRichTypeImpl("Sequential");
 		public string Preconditions { get; set; } = "";
 		public string Postconditions { get; set; } = "";
@@ -252,7 +252,7 @@ namespace RationalRose
 		public string SupplierName { get; set; }
 		public virtual IRoseItem GetClient() => Parent as IRoseItem;
 		public IRoseItem GetSupplier() => supplier ?? (supplier = SupplierName == null ? null : Up<RoseModelImpl>()?.Find(SupplierName));
-		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("Public");
+		public IRoseRichType ExportControl { get; } = new RoseRichTypeImpl("PublicAccess", "ProtectedAccess", "PrivateAccess", "ImplementationAccess");
 	}
 
 	public class RoseClassDependencyImpl : RoseRelationImpl, IRoseClassDependency { public RoseClassDependencyImpl(string name, IRoseItem supplier = null) : base(name, supplier) { } }

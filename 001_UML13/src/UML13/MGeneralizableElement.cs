@@ -84,7 +84,7 @@ namespace UML13
 		public virtual Set getAllParents()
 		{
 			Set allParents = UML13.MFactory.newSet();
-			for (Set parents = getParents(); parents.Size() > 0; parents = (Set)parents.Invoke("getParents"))
+			for (Set parents = getParents(); parents.Size() > 0; parents = ((Set)parents.Invoke("getParents")).Minus(allParents))
 			{
 				allParents.InsertAll(parents);
 			}
@@ -95,7 +95,7 @@ namespace UML13
 		public virtual Set getAllChildren()
 		{
 			Set allChildren = UML13.MFactory.newSet();
-			for (Set children = getChildren(); children.Size() > 0; children = (Set)children.Invoke("getChildren"))
+			for (Set children = getChildren(); children.Size() > 0; children = ((Set)children.Invoke("getChildren")).Minus(allChildren))
 			{
 				allChildren = allChildren.Union(children);
 			}
