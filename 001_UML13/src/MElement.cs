@@ -94,7 +94,7 @@ namespace UML13
 			}
 			System.Reflection.FieldInfo[] fields = GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 			for (int i = 0; i < fields.Length; i++)
-				if (getGetter(fields[i]) == null)
+				if (getGetter(fields[i]) == null || _valuesBeforeReset[i] == MBase.getUndefined(fields[i].FieldType))
 					continue;
 				else if (isSame(_valuesBeforeReset[i], fields[i].GetValue(this)))
 					fields[i].SetValue(this, _valuesBeforeReset[i]);

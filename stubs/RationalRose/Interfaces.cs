@@ -66,6 +66,8 @@ namespace RationalRose
 		IRoseScenarioDiagram AddScenarioDiagram(string name, short type);
 		bool DeleteClassDiagram(RoseClassDiagram diagram);
 		bool DeleteScenarioDiagram(RoseScenarioDiagram diagram);
+		bool DeleteCategory(IRoseCategory category);
+		bool DeleteClass(RoseClass theClass);
 		IRoseCategoryDependencyCollection GetCategoryDependencies();
 	}
 
@@ -85,6 +87,10 @@ namespace RationalRose
 		bool DeleteAssociation(RoseAssociation association);
 		IRoseClassDependency AddClassDependency(string supplierName, string supplierType);
 		IRoseInheritRelation AddInheritRel(string relationName, string parentClassName);
+		bool DeleteAttribute(IRoseAttribute attribute);
+		bool DeleteOperation(IRoseOperation operation);
+		bool DeleteClassDependency(IRoseClassDependency dependency);
+		bool DeleteInheritRel(IRoseInheritRelation relation);
 		void CreateStateMachine();
 		IRoseClassDependencyCollection GetClassDependencies();
 		IRoseInheritRelationCollection GetInheritRelations();
@@ -121,6 +127,7 @@ namespace RationalRose
 		string Postconditions { get; }
 		string Semantics { get; }
 		IRoseParameter AddParameter(string name, string type, string def, short position);
+		bool DeleteParameter(IRoseParameter parameter);
 	}
 
 	public interface IRoseParameter : IRoseElement

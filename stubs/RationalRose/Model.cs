@@ -152,6 +152,8 @@ namespace RationalRose
 		public IRoseScenarioDiagram AddScenarioDiagram(string name, short type) => ScenarioDiagrams.Add(new RoseScenarioDiagramImpl(name, type));
 		public bool DeleteClassDiagram(RoseClassDiagram diagram) => ClassDiagrams.Remove(diagram);
 		public bool DeleteScenarioDiagram(RoseScenarioDiagram diagram) => ScenarioDiagrams.Remove(diagram);
+		public bool DeleteCategory(IRoseCategory category) => Categories.Remove(category);
+		public bool DeleteClass(RoseClass theClass) => Classes.Remove(theClass);
 		public IRoseCategoryDependencyCollection GetCategoryDependencies() => CategoryDependencies;
 		internal IEnumerable<IRoseCategory> AllCategories() => new IRoseCategory[] { this }.Concat(Categories.Items.OfType<RoseCategoryImpl>().SelectMany(c => c.AllCategories()));
 	}
@@ -190,6 +192,10 @@ namespace RationalRose
 		public bool DeleteAssociation(RoseAssociation association) => (association as RoseAssociationImpl)?.Parent is RoseCategoryImpl c && c.Associations.Remove(association);
 		public IRoseClassDependency AddClassDependency(string supplierName, string supplierType) => ClassDependencies.Add(new RoseClassDependencyImpl(supplierName) { SupplierName = supplierType });
 		public IRoseInheritRelation AddInheritRel(string relationName, string parentClassName) => InheritRelations.Add(new RoseInheritRelationImpl(relationName) { SupplierName = parentClassName });
+		public bool DeleteAttribute(IRoseAttribute attribute) => Attributes.Remove(attribute);
+		public bool DeleteOperation(IRoseOperation operation) => Operations.Remove(operation);
+		public bool DeleteClassDependency(IRoseClassDependency dependency) => ClassDependencies.Remove(dependency);
+		public bool DeleteInheritRel(IRoseInheritRelation relation) => InheritRelations.Remove(relation);
 		public IRoseClassDependencyCollection GetClassDependencies() => ClassDependencies;
 		public IRoseInheritRelationCollection GetInheritRelations() => InheritRelations;
 		public IRoseInstantiateRelationCollection GetInstantiateRelations() => InstantiateRelations;
@@ -235,6 +241,7 @@ namespace RationalRose
 			if (position >= 1 && position < Parameters.Count) { Parameters.Items.Remove(p); Parameters.Items.Insert(position - 1, p); }
 			return p;
 		}
+		public bool DeleteParameter(IRoseParameter parameter) => Parameters.Remove(parameter);
 	}
 
 	public class RoseParameterImpl : RoseElementImpl, IRoseParameter

@@ -3892,7 +3892,9 @@ namespace UML13
                 this.getAllElements().Minus(known).Minus(reachable).Invoke("dispose");
                 MElement._changeNotification = changeNotification;
                 MElement._batchCaching = batchCaching;
-                elements.Minus(reachable).Invoke("dispose");
+                Set deleted = elements.Minus(reachable);
+                deleted.Invoke("dispose");
+                this.forgetDeletedElements(reachable, deleted);
                 this.getAllElements().Minus(known).Invoke("vetoNew");
             }
             Iterator iterator = MBase.listOfAffectedElements.Iterator();
@@ -3906,6 +3908,35 @@ namespace UML13
                 element._changeList = "";
             }
             MBase.listOfAffectedElements = new Sequence();
+        }
+
+        // the elements deleted in the design tool go from the collections of the others, as a change of those
+        private void forgetDeletedElements(Set elements, Set deleted)
+        {
+            Iterator iterator = elements.Iterator();
+            while (deleted.Size() > 0 && iterator.hasNext())
+            {
+                MElement element = (MElement)iterator.next();
+                foreach (System.Reflection.FieldInfo field in element.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                {
+                    Collection collection = field.GetValue(element) as Collection;
+                    if (collection != null && deleted.Intersection(collection).Size() > 0)
+                    {
+                        foreach (object deletedElement in deleted)
+                        {
+                            collection.Remove(deletedElement);
+                        }
+                        if (element._changeList.IndexOf("[" + field.Name.Substring(1) + "]") < 0)
+                        {
+                            element._changeList = element._changeList + "[" + field.Name.Substring(1) + "]";
+                        }
+                        if (!MBase.listOfAffectedElements.Contains(element))
+                        {
+                            MBase.listOfAffectedElements.Insert(element);
+                        }
+                    }
+                }
+            }
         }
 
         // the elements the model's sets and diagrams lead to, through the fields of the elements; when cache, each is read

@@ -1373,6 +1373,52 @@ namespace UML13
 		{
 			return delete(element.getAssociation());
 		}
+		//*****************Delete Methods of the items Rose removes******************************
+		public static bool delete(IModel umlModel)
+		{
+			IRoseCategory roseObject = (IRoseCategory)umlModel.getDesignToolObject();
+			return roseObject != null && roseObject.ParentCategory.DeleteCategory(roseObject);
+		}
+		public static bool delete(IClass umlClass)
+		{
+			IRoseClass roseObject = (IRoseClass)umlClass.getDesignToolObject();
+			return roseObject != null && roseObject.ParentCategory.DeleteClass((RoseClass)roseObject);
+		}
+		public static bool delete(IAttribute umlAttribute)
+		{
+			IRoseAttribute roseObject = (IRoseAttribute)umlAttribute.getDesignToolObject();
+			return roseObject != null && ((IRoseClass)umlAttribute.getOwner().getDesignToolObject()).DeleteAttribute(roseObject);
+		}
+		public static bool delete(IOperation umlOperation)
+		{
+			IRoseOperation roseObject = (IRoseOperation)umlOperation.getDesignToolObject();
+			return roseObject != null && ((IRoseClass)umlOperation.getOwner().getDesignToolObject()).DeleteOperation(roseObject);
+		}
+		public static bool delete(IParameter umlParameter)
+		{
+			IRoseParameter roseObject = (IRoseParameter)umlParameter.getDesignToolObject();
+			return roseObject != null && ((IRoseOperation)umlParameter.getBehavioralFeature().getDesignToolObject()).DeleteParameter(roseObject);
+		}
+		public static bool delete(IAssociation umlAssociation)
+		{
+			IRoseAssociation roseObject = (IRoseAssociation)umlAssociation.getDesignToolObject();
+			return roseObject != null && ((IRoseClass)roseObject.Role1.GetSupplier()).DeleteAssociation((RoseAssociation)roseObject);
+		}
+		public static bool delete(IDependency umlDependency)
+		{
+			IRoseClassDependency roseObject = umlDependency.getDesignToolObject() as IRoseClassDependency;
+			return roseObject != null && ((IRoseClass)roseObject.GetClient()).DeleteClassDependency(roseObject);
+		}
+		public static bool delete(IGeneralization umlGeneralization)
+		{
+			IRoseInheritRelation roseObject = umlGeneralization.getDesignToolObject() as IRoseInheritRelation;
+			return roseObject != null && ((IRoseClass)roseObject.GetClient()).DeleteInheritRel(roseObject);
+		}
+		public static bool delete(WinClassDiagram classDiagram)
+		{
+			classDiagram.delete();
+			return true;
+		}
 		//***************************************************************
 		// This delete method operates at the UML element level
 		// to delete the item in the Rose/Java model. The method returns
