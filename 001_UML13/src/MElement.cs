@@ -515,7 +515,7 @@ namespace UML13
 			if ((Object)this._name != (Object)MBase.UndefinedString)
 				return this._name;
 			this._name = MFactory.newString(MFactory.newString(""));
-			if (this._toolObject != null)
+			if (this._toolObject != null && !this._isDeleted)
 			{
 				this._name = MFactory.getNameFromTool((IModelElement)this, this._name);
 				updateAllElementsByName(null, _name);

@@ -17,14 +17,28 @@ namespace UMLAnalyzer.Tests
 	{
 		public static ValdeLor.UMLAnalyzer.UMLAnalyzer Form { get { return ValdeLor.UMLAnalyzer.UMLAnalyzer._self; } }
 
+		// a new start with the default options: the last window's controls observe no more, a new MBase and its
+		// client tools, and the quit messages the last window's Quit left are taken
 		public static ValdeLor.UMLAnalyzer.UMLAnalyzer Start(RoseApplicationImpl rose)
 		{
 			if (Form != null && !Form.IsDisposed)
 				Click("&Project", "&Quit");
+			foreach (Observable created in new[] { ConstraintDefinition.newInstance, ValdeLor.UMLAnalyzer.Constraint.newInstance, ScopeElement.newInstance })
+				created.DeleteObservers();
+			Preferences.EvaluationMode = EvaluationModeEnum.InstanceChecking;
+			Preferences.EvaluationTrigger = EvaluationTriggerEnum.ChangeTriggered;
+			ValdeLor.UMLAnalyzer.UMLAnalyzer._pollingToolID = -1;
 			MElement._mbase = null;
 			MBase._isInProcessWithDesignTool = false;
 			new RoseAddIn().checkConsistency(rose);
+			Pump(0.2);
 			return Form;
+		}
+
+		public static void Pump(double seconds)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+				Application.DoEvents();
 		}
 
 		public static MenuItem Item(string menu, string item)
@@ -53,7 +67,7 @@ namespace UMLAnalyzer.Tests
 			return ValdeLor.UMLAnalyzer.Constraint.GetAllConstraints().Cast<Constraint>().First(c => c.ToString().Contains(text));
 		}
 
-		// runs what opens a modal dialog, closes the dialog and gives back its texts
+		// runs what may open a modal dialog or message box, closes it and gives back its texts (null when none opened)
 		public static string Dialog(Action open)
 		{
 			string texts = null;
@@ -62,13 +76,20 @@ namespace UMLAnalyzer.Tests
 			{
 				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
 				{
-					texts = string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text));
+					texts += dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog)
+						?? string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text));
 					dialog.Close();
 				}
 			};
 			timer.Start();
-			open();
-			timer.Dispose();
+			try
+			{
+				open();
+			}
+			finally
+			{
+				timer.Dispose();
+			}
 			return texts;
 		}
 	}

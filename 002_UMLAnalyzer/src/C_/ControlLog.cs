@@ -12,6 +12,10 @@ namespace ValdeLor.UMLAnalyzer {
 
 		public ControlLog() {
 			_self = this;
+			foreach (string rootText in new ArrayList(_rootNodes.Keys)) {
+				_rootNodes[rootText] = ((TreeNode)_rootNodes[rootText]).Clone();
+				_details.Nodes.Add((TreeNode)_rootNodes[rootText]);
+			}
 		}
 
 		private static Hashtable /*String -> TreeNode*/ _rootNodes = new Hashtable();

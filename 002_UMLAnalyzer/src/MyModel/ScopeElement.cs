@@ -11,6 +11,8 @@ namespace ValdeLor.UMLAnalyzer
         {
             _allScopeElements.ToSet().Invoke("Reset");
             _allScopeElements = new Set();
+            _scopeElementsByElementAndField.Clear();
+            _scopeElementsByElement.Clear();
         }
 
         public static void resetAll()
@@ -55,6 +57,7 @@ namespace ValdeLor.UMLAnalyzer
             if (scopeElement == null)
                 return new ScopeElement(element, field);
          
+            _allScopeElements.Insert(scopeElement);
             return scopeElement;
         }
 

@@ -1339,6 +1339,7 @@ namespace ValdeLor.UMLAnalyzer
 
 							foreach (AmbiguityLocation l1 in secondarySearch)
 							{
+								if (l1.GetScopeElement() != null)
 								foreach (Constraint constraint in l1.GetScopeElement().GetConstraints())
 								{
 									constraint.ValidateWithAmbiguity(new Sequence());

@@ -487,10 +487,10 @@ namespace ValdeLor.UMLAnalyzer
         public void AddToEvaluationQueue(ScopeElement reason)
         {
                         // write in the evaluation queue only if empty
-            if (_reasonForBeingInEvaluationQueue.Count == 0)
+            bool added = _reasonForBeingInEvaluationQueue.Count == 0;
+            if (added)
             {
                 _constraintsInEvaluationQueue.Add(this);
-                NotifyObservers("[AddToEvaluationQueue]");
             }
 
             // add the reason if not already contained in the reason list
@@ -500,6 +500,9 @@ namespace ValdeLor.UMLAnalyzer
                     reason.SetChanged(true);
                 _reasonForBeingInEvaluationQueue.Add(reason);
             }
+
+            if (added)
+                NotifyObservers("[AddToEvaluationQueue]");
         }
 
         public void RemoveFromEvaluationQueue()
