@@ -32,7 +32,11 @@ namespace ValdeLor.UMLAnalyzer {
 			if (type == typeof(java.lang.Boolean))
 				return new Sequence(new object[] {new java.lang.Boolean(true), new java.lang.Boolean(false)});
 			if (type.Namespace == "UML13")
-				return FilterByType(MElement._mbase.getAllElements(), type);
+			{ // that can hold the opposite end, if any
+				FieldInfo reverseField = ModelElementAndField.GetFieldAndReverseField(modelElement.GetType(), field.Name).GetReverseField();
+				Sequence values = FilterByType(MElement._mbase.getAllElements(), type);
+				return reverseField == null ? values : FilterByType(values.ToSet(), reverseField.DeclaringType);
+			}
 			throw new UndefinedModelElementFieldException(field.Name + " of " + modelElement);
 		}
 	} 

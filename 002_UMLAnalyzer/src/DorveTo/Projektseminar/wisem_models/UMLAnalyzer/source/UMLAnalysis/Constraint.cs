@@ -327,6 +327,10 @@ namespace ValdeLor.UMLAnalyzer
 
                 Log.DecrementIndent();
             }
+            catch (Exception)
+            {
+                validationResult = ValidationResultEnum.ERROR;
+            }
             if (sequence.Size() == 0)
                 UML13.MElement._ambiguityEnabled = false;
 
