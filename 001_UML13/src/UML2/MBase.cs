@@ -3883,15 +3883,22 @@ namespace UML13
                 bool batchCaching = MElement._batchCaching;
                 MElement._changeNotification = false;
                 MElement._batchCaching = true;
-                MElement.reset(elements);
-                MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
-                MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
-                Set unread = MFactory.newSet();
-                elements.Intersection(this.getReachableElements(true, unread)).Invoke("detectChange");
-                Set reachable = this.getReachableElements(false, unread);
-                this.getAllElements().Minus(known).Minus(reachable).Invoke("dispose");
-                MElement._changeNotification = changeNotification;
-                MElement._batchCaching = batchCaching;
+                Set reachable;
+                try
+                {
+                    MElement.reset(elements);
+                    MBase._classes = MBase._packages = MBase._relationships = MBase._classifiers = MBase._instances = MBase.UndefinedSet;
+                    MBase._stateMachines = MBase._activityGraphs = MBase._collaborations = MBase._interactions = MBase.UndefinedSet;
+                    Set unread = MFactory.newSet();
+                    elements.Intersection(this.getReachableElements(true, unread)).Invoke("detectChange");
+                    reachable = this.getReachableElements(false, unread);
+                    this.getAllElements().Minus(known).Minus(reachable).Invoke("dispose");
+                }
+                finally
+                {
+                    MElement._changeNotification = changeNotification;
+                    MElement._batchCaching = batchCaching;
+                }
                 Set deleted = elements.Minus(reachable);
                 deleted.Invoke("dispose");
                 this.forgetDeletedElements(reachable, deleted);
