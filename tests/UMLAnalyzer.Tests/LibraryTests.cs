@@ -141,6 +141,23 @@ namespace UMLAnalyzer.Tests
 
 			Assert.True(((MElement)invoice).roseDelete());
 			Assert.DoesNotContain("Invoice", Enumerable.Range(1, shop.Classes.Count).Select(i => shop.Classes.GetAt((short)i).Name));
+
+			IAttribute total = order.getStructuralFeatures().Cast<IAttribute>().Single();
+			total.setInitialValue(b.newExpression("250"));
+			Assert.True(((MElement)total).roseUpload());
+			Assert.Equal("250", ((IRoseAttribute)total.getDesignToolObject()).InitValue);
+
+			IParameter returned = Find<IClass>("::Customer").getBehavioralFeatures().Cast<IOperation>().Single().getParameters().Cast<IParameter>().Single(p => p.getKind() == b.ParameterDirectionKind_RETURN());
+			returned.setType(Find<IClass>("::Item"));
+			Assert.True(((MElement)returned).roseUpload());
+			Assert.Equal("Item", ((IRoseOperation)returned.getDesignToolObject()).ReturnType);
+			Assert.False(((MElement)returned).roseDelete());
+
+			IAssociation contains = Find<IClass>("::Item").getAssociations().Cast<IAssociation>().Single();
+			contains.getConnections().Cast<IAssociationEnd>().Single(e => e.getName() == "items").setMultiplicity(MFactory.newMultiplicity(1, 3));
+			Assert.True(((MElement)contains).roseUpload());
+			LockAndUnlock(b);
+			Assert.Equal(new[] { "items Item 1..3 False", "order Purchase 0..2147483647 True" }, contains.getConnections().Cast<IAssociationEnd>().Select(e => e.getName() + " " + e.getType().getName() + " " + Range(e.getMultiplicity()) + " " + e.getIsNavigable()).OrderBy(e => e));
 		}
 
 		[Fact]
@@ -191,6 +208,12 @@ namespace UMLAnalyzer.Tests
 			Assert.Contains(messages, m => m.getType() == b.MSG_MODIFIED_MODEL_ELEMENT() && m.getReference() == customer && m.getDescription().StartsWith(customer.getID() + " [name]"));
 			Assert.Contains(messages, m => m.getType() == b.MSG_NEW_MODEL_ELEMENT() && m.getReference() is IClass c && c.getName() == "Coupon");
 			Assert.Contains(messages, m => m.getType() == b.MSG_DELETED_MODEL_ELEMENT() && m.getReference() == warehouse && m.getDescription() == warehouse.getID());
+
+			IAttribute total = order.getStructuralFeatures().Cast<IAttribute>().Single();
+			((IRoseAttribute)total.getDesignToolObject()).InitValue = "320";
+			LockAndUnlock(b);
+			Assert.Equal(total.getID() + " [initialValue]", Messages(b, tool).Single().getDescription());
+			Assert.Equal("320", total.getInitialValue().getBody());
 		}
 
 		[Fact]

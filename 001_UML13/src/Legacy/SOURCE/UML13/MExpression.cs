@@ -104,7 +104,7 @@ public class MExpression : MDataType, IExpression
 
     } /* end setBody */
 
-    virtual public bool equals(IDataType dataType)
+    override public bool Equals(object dataType)
     {
         if (dataType == null) return false;
         if (!StringImpl.equals(ObjectImpl.getClass(dataType).getName(), ObjectImpl.getClass(this).getName()))

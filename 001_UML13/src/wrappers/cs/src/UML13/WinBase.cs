@@ -760,8 +760,8 @@ namespace UML13
 						return false;
 					umlAssociation.setDesignToolObject(rose);
 				}
-				role1 = rose.Role1;//corresponding to AssociationEnd-0
-				role0 = rose.Role2;//corresponding to AssociationEnd-1
+				role0 = rose.Role1;//corresponding to AssociationEnd-0
+				role1 = rose.Role2;//corresponding to AssociationEnd-1
 
 				// the Roles are named after the corresponding AssociationEnd Roles:
 				// unfortunately, Rose does not enforce uniqueness, so there is a
@@ -1079,7 +1079,7 @@ namespace UML13
 		{
 			if (umlParameter == null)
 				return false;
-			IRoseParameter roseObject = (IRoseParameter)umlParameter.getDesignToolObject();
+			IRoseParameter roseObject = umlParameter.getDesignToolObject() as IRoseParameter;
 			IBehavioralFeature owner = umlParameter.getBehavioralFeature();
 			System.String name = umlParameter.getName();
 			IParameterDirectionKind kind = umlParameter.getKind();
@@ -1396,7 +1396,7 @@ namespace UML13
 		}
 		public static bool delete(IParameter umlParameter)
 		{
-			IRoseParameter roseObject = (IRoseParameter)umlParameter.getDesignToolObject();
+			IRoseParameter roseObject = umlParameter.getDesignToolObject() as IRoseParameter;
 			return roseObject != null && ((IRoseOperation)umlParameter.getBehavioralFeature().getDesignToolObject()).DeleteParameter(roseObject);
 		}
 		public static bool delete(IAssociation umlAssociation)
