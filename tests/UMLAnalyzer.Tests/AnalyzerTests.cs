@@ -35,6 +35,12 @@ namespace UMLAnalyzer.Tests
 			Analyzer.Field<TabControl>("_tabControl").SelectedTab = Analyzer.Field<TabPage>(tabPage);
 			list.SelectedNode = Node(list, text);
 		}
+		// the result and the scope count in the details of the selected instance, once the window has drawn them
+		static string[] Details(ControlConstraints control)
+		{
+			Analyzer.Pump(0.1);
+			return new[] { Node(control._details, "Overview").Nodes[1].Text, Node(control._details, " Scope Elements").Text };
+		}
 		// the lines of the report file that write leaves, under its hard-coded name, in a scratch working directory
 		static string[] Report(string file, Action write)
 		{
@@ -75,7 +81,9 @@ namespace UMLAnalyzer.Tests
 		{
 			Ordering.Objects.Add(new RoseObjectInstanceImpl("nobody", null));
 			ValdeLor.UMLAnalyzer.UMLAnalyzer form = Start();
+			Select("_tabPageConstraints", form._controlConstraints._list, "C01 MMessage.deliver()");
 			Analyzer.Click("&Analyze", "&Complete Consistency Checking");
+			Assert.Equal(new[] { "Validation Result = INCONSISTENT", "6 Scope Elements" }, Details(form._controlConstraints));
 			Assert.Equal(ValidationResultEnum.CONSISTENT, Analyzer.Constraint("C01 MMessage.pay(amount)").ValidationResult);
 			Assert.Equal(ValidationResultEnum.INCONSISTENT, Analyzer.Constraint("C01 MMessage.deliver()").ValidationResult);
 			Assert.Equal(ValidationResultEnum.NOT_APPLICABLE, Analyzer.Constraint("C03 MClassifierRole.customer").ValidationResult);
@@ -110,6 +118,7 @@ namespace UMLAnalyzer.Tests
 			ValdeLor.UMLAnalyzer.UMLAnalyzer form = Start();
 			Select("_tabPageConstraints", form._controlConstraints._list, "C01 MMessage.deliver()");
 			Analyzer.Click("&Analyze", "&Selected Consistency Checking");
+			Assert.Equal(new[] { "Validation Result = INCONSISTENT", "6 Scope Elements" }, Details(form._controlConstraints));
 			Assert.Equal(ValidationResultEnum.INCONSISTENT, Analyzer.Constraint("C01 MMessage.deliver()").ValidationResult);
 			Assert.Equal(ValidationResultEnum.NOT_VALIDATED, Analyzer.Constraint("C02 MMessage.deliver()").ValidationResult);
 			Assert.Equal(Constraint.GetAllConstraints().Count - 1, Queued().Length);

@@ -53,7 +53,7 @@ namespace ValdeLor.UMLAnalyzer
 
 			// an element shown in the details of node has changed
 			if (node != null && node.GetElement() != observable)
-				_updates[node.GetElement()] = node;
+				AddUpdate(node);
 			else
 				Draw(observable, arg, node);
 		}
@@ -63,7 +63,17 @@ namespace ValdeLor.UMLAnalyzer
 		/// </summary>
 		public virtual void Draw(Observable observable, Object arg, Node node)
 		{
-			if (node != null) _updates[node.GetElement()] = node;
+			if (node != null) AddUpdate(node);
+		}
+
+		/// <summary>
+		/// The details of the selected element are redrawn once the running command is done
+		/// </summary>
+		private void AddUpdate(Node node)
+		{
+			if (IsHandleCreated && _list.SelectedNode != null && _list.SelectedNode.Tag == node && !_updates.ContainsKey(node.GetElement()))
+				BeginInvoke(new MethodInvoker(ProcessUpdates));
+			_updates[node.GetElement()] = node;
 		}
 
 		public virtual void DrawDetails()
