@@ -169,6 +169,20 @@ namespace UMLAnalyzer.Tests
 		}
 
 		[Fact]
+		public void StartedAgainAfterAChangeInRoseListsEachInstanceOnce()
+		{
+			Start();
+			Analyzer.Click("&Project", "&Quit");
+			Shop.AddClass("Invoice").AddAttribute("number", "int", "0");
+			new RoseAddIn().checkConsistency(rose);
+			Analyzer.Pump(0.2);
+			Analyzer.Tick();
+			Assert.Equal(9, Analyzer.Form._controlConstraints._list.Nodes.Cast<TreeNode>().Count(n => n.Text.Contains(" MClass.Invoice")));
+			// the closed window's controls observe no more
+			Assert.Equal(9, Node(Analyzer.Form._controlLog._details, "ConstraintsView").Nodes.Cast<TreeNode>().Count(n => n.Text.StartsWith("new constraint instance") && n.Text.Contains(" MClass.Invoice")));
+		}
+
+		[Fact]
 		public void ASelectionInRoseMarksItsScopeElementsAndConstraintsAndShowsInSelectedModelElements()
 		{
 			ValdeLor.UMLAnalyzer.UMLAnalyzer form = Start();

@@ -17,14 +17,12 @@ namespace UMLAnalyzer.Tests
 	{
 		public static ValdeLor.UMLAnalyzer.UMLAnalyzer Form { get { return ValdeLor.UMLAnalyzer.UMLAnalyzer._self; } }
 
-		// a new start with the default options: the last window's controls observe no more, a new MBase and its
-		// client tools, and the quit messages the last window's Quit left are taken
+		// a start with the default options on another Rose application, which would be another Rose process: a new MBase
+		// and its client tools
 		public static ValdeLor.UMLAnalyzer.UMLAnalyzer Start(RoseApplicationImpl rose)
 		{
 			if (Form != null && !Form.IsDisposed)
 				Click("&Project", "&Quit");
-			foreach (Observable created in new[] { ConstraintDefinition.newInstance, ValdeLor.UMLAnalyzer.Constraint.newInstance, ScopeElement.newInstance })
-				created.DeleteObservers();
 			Preferences.EvaluationMode = EvaluationModeEnum.InstanceChecking;
 			Preferences.EvaluationTrigger = EvaluationTriggerEnum.ChangeTriggered;
 			ValdeLor.UMLAnalyzer.UMLAnalyzer._pollingToolID = -1;

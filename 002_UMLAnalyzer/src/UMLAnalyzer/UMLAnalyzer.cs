@@ -995,8 +995,8 @@ namespace ValdeLor.UMLAnalyzer
 				if (_pollingToolID == -1)
 				{ 
 					_pollingToolID = MElement._mbase.registerClientToolName("Consistency Checking-Polling Observer");
-					MElement._mbase.catchUp(_pollingToolID);
 				}
+				MElement._mbase.catchUp(_pollingToolID);
 			}
 			catch (System.Exception e)
 			{

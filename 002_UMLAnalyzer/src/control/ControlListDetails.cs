@@ -120,6 +120,16 @@ namespace ValdeLor.UMLAnalyzer
 		}
 
 		/// <summary>
+		/// A closed control observes no more
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			foreach (Observable created in new Observable[] {ConstraintDefinition.newInstance, Constraint.newInstance, ScopeElement.newInstance})
+				created.DeleteObserver(this);
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
 		/// A control created after the elements shows those not drawn yet
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
