@@ -37,7 +37,9 @@ namespace UML13 {
 		}
 		
 		public static Set getConnectionsFromTool(IAssociation owner, Set connections) {
-			connections = newSet();
+			if (connections == MBase.UndefinedSet) {
+				connections = newSet();
+			}
 			if (_isRose) {
 				connections = newSet();
 				if (owner.getDesignToolObject() is IRoseAssociation) {
