@@ -264,7 +264,9 @@ namespace UML13 {
 			if (isActive == MBase.UndefinedBoolean) isActive = new java.lang.Boolean(false);
 
 			if (_isRose) {
-				return ((IRoseClass) owner.getDesignToolObject()).Concurrency.Name.Equals("Active");
+				if (owner.getDesignToolObject() is IRoseClass) {
+					return ((IRoseClass) owner.getDesignToolObject()).Concurrency.Name.Equals("Active");
+				}
 			}
 			else if (_isMatlab) {
 			}
@@ -287,9 +289,11 @@ namespace UML13 {
 
 			if (_isRose) {
 				parameters = newSequence();
-				IRoseParameterCollection as1 = ((IRoseClass) owner.getDesignToolObject()).Parameters;
-				for (short j = 1; j <= as1.Count; j++) {
-					parameters.Insert(newParameter(as1.GetAt(j)));
+				if (owner.getDesignToolObject() is IRoseClass) {
+					IRoseParameterCollection as1 = ((IRoseClass) owner.getDesignToolObject()).Parameters;
+					for (short j = 1; j <= as1.Count; j++) {
+						parameters.Insert(newParameter(as1.GetAt(j)));
+					}
 				}
 			}
 			else if (_isMatlab) {
