@@ -56,6 +56,7 @@ public class MEvent : MModelElement, IEvent
                 _parameters.Insert(MFactory.newParameter(param));
             parameters = StringImpl.trim(StringImpl.substring(parameters, StringImpl.indexOf(parameters, ",") + 1, StringImpl.length(parameters)));
         }
+        parameters = StringImpl.trim(parameters);
         if (StringImpl.length(parameters) > 0)
             _parameters.Insert(MFactory.newParameter(parameters));
     }
