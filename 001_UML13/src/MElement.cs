@@ -149,7 +149,7 @@ namespace UML13
 		public MElement(String name) 
 		{
 			_ambiguitiesHashtable = new java.util.Hashtable();
-			_name = MBase.UndefinedString;
+			_name = name;
 			_taggedValues = MBase.UndefinedSet;
 			_qualifiedName = MBase.UndefinedString;
 			_id = MBase.UndefinedString;
@@ -262,7 +262,8 @@ namespace UML13
 				this._id = null;
 			if (vetoChange((Object)this._id, (Object)id, "id"))
 				return;
-			_listOfElements.remove((Object)this._id);
+			if (this._id != null)
+				_listOfElements.remove((Object)this._id);
 			this._id = id;
 			_listOfElements.put((Object)this._id, (Object)this);
 			if (this._toolObject != null)
@@ -399,7 +400,10 @@ namespace UML13
 			if (this._taggedValues == MBase.UndefinedSet)
 				getTaggedValues();
 			if (this._toolObject != null && this._toolObject is RationalRose.IRoseElement)
+			{
 				((RationalRose.IRoseDefaultModelProperties)((RationalRose.IRoseModel)((RationalRose.IRoseElement)this._toolObject).Model).DefaultProperties).DeleteDefaultProperty(((RationalRose.IRoseElement)this._toolObject).GetPropertyClassName(), "TaggedValues", "default", tag);
+				this._taggedValues = MBase.UndefinedSet;
+			}
 		}
 		public virtual bool getIsDefaultValue(String tag)
 		{
