@@ -74,7 +74,10 @@ namespace UML13
             else if (_isMatlab)
             {
                 string _effect =ToolMatlabApplication.execute("sf('get'," + ((ToolMatlabApplication) owner.getDesignToolObject()).GetUniqueID() + ", '.labelString')").getString();
+                int open = _effect.IndexOf("[");
                 int sep = _effect.IndexOf("/");
+                if (open >= 0 && (sep < 0 || open < sep))
+                    sep = _effect.IndexOf("/", _effect.IndexOf("]", open) + 1);
                 if (sep >= 0)
                 {
                     string mlEffect = _effect.Substring(sep + 1).Trim();
@@ -149,7 +152,7 @@ namespace UML13
                 if (sep1 >= 0)
                     sep = sep1;
                 int sep2 = _trigger.IndexOf("[");
-                if (sep2 >= 0)
+                if (sep2 >= 0 && sep2 < sep)
                     sep = sep2;
                 if (sep > 0 && _trigger.Substring(0, sep).Trim().Equals("?"))
                 {
@@ -383,7 +386,7 @@ namespace UML13
                 for (short i = 1; i <= trs.Count; i++)
                 {
                     IRoseTransition tr = trs.GetAt(i);
-                    IRoseState src = tr.GetTargetState();
+                    IRoseStateVertex src = tr.GetTargetStateVertex();
 					if ( src != null)
 						   {
 							if (newUnknown(src) == owner) {incomings.Insert(newTransition(tr));}
