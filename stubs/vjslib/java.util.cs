@@ -25,6 +25,7 @@ namespace java.util
 		public object elementAt(int index) { return items[index]; }
 		public int indexOf(object o) { return items.IndexOf(o); }
 		public void addElement(object o) { items.Add(o); }
+		public void setElementAt(object o, int index) { items[index] = o; }
 		public void removeElementAt(int index) { items.RemoveAt(index); }
 		public void removeAllElements() { items.Clear(); }
 

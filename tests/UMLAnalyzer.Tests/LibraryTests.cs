@@ -188,7 +188,10 @@ namespace UMLAnalyzer.Tests
 		public void ChangesReachRegisteredClientToolsAsMessages()
 		{
 			MBase b = Connect(Shop());
+			int gone = b.registerClientToolName("gone");
 			int tool = b.registerClientToolName("observer");
+			b.unregisterClientTool(gone);
+			Assert.Equal(tool, b.getClientToolID("observer"));
 			Find<IClass>("::Item").setDocumentation("skipped");
 			b.catchUp(tool);
 			IClass order = Find<IClass>("::Order");

@@ -79,7 +79,7 @@ namespace UML13
 		{
 			if (ID <= 0 || ID >= this.tools.size())
 				return ;
-			this.tools.removeElementAt(ID);
+			this.tools.setElementAt(null, ID);
 		}
 
 		public virtual void writeMessage(int notificationCode, System.String notificationMessage)
@@ -223,7 +223,7 @@ namespace UML13
 			for (int n = 1; n < this.tools.size(); n++)
 			{
 				WinClientTools ct = (WinClientTools)this.tools.elementAt(n);
-				if (ct.name.Equals(name))
+				if (ct != null && ct.name.Equals(name))
 				{
 					id = ct.id;
 					break;
