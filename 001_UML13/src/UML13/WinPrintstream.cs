@@ -160,7 +160,7 @@ public class WinPrintstream : java.io.PrintStream
 	{
 		if ( _label != null )
 		{
-			_label.Text = new java.lang.StringBuffer().append(_label.Text).append(value.ToString()).ToString();
+			_label.Text = new java.lang.StringBuffer().append(_label.Text).append(value).ToString();
 			_label.PerformLayout();
 		}
 		if ( _text != null )
@@ -290,7 +290,7 @@ public class WinPrintstream : java.io.PrintStream
 	{
 		if ( _label != null )
 		{
-			_label.Text = new java.lang.StringBuffer().append(_label.Text).append('\r').append('\n').append(value.ToString()).ToString();
+			_label.Text = new java.lang.StringBuffer().append(_label.Text).append('\r').append('\n').append(value).ToString();
 			_label.PerformLayout();
 		}
 		if ( _text != null )
@@ -341,8 +341,11 @@ public class WinPrintstream : java.io.PrintStream
 
 	public override void write(int value)
 	{
-		_label.Text = new java.lang.StringBuffer().append(_label.Text).append(value).ToString();
-		_label.PerformLayout();
+		if ( _label != null )
+		{
+			_label.Text = new java.lang.StringBuffer().append(_label.Text).append(value).ToString();
+			_label.PerformLayout();
+		}
 	}
 
 
