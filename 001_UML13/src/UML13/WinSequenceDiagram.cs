@@ -37,7 +37,7 @@ public class WinSequenceDiagram : WinDiagram
 				{
 					return ;
 				}
-				setDesignToolObject(((RationalRose.IRoseCategory) packageInstance.getDesignToolObject()).AddScenarioDiagram(_name, ((short) (short) 0)));
+				setDesignToolObject(((RationalRose.IRoseCategory) packageInstance.getDesignToolObject()).AddScenarioDiagram(_name, ((short) (short) 1)));
 			}
 			setQualifiedName(getRoseDiagram().GetQualifiedName());
 			WinBase.getSequenceDiagrams();
