@@ -105,6 +105,7 @@ namespace RationalRose
 	{
 		IRoseAssociation AddAssociation(string supplierRoleName, string supplierRoleType);
 		void CreateStateMachine();
+		IRoseStateMachine StateMachine { get; }
 	}
 
 	public interface IRoseAttribute : IRoseItem

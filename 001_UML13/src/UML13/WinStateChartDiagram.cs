@@ -102,8 +102,8 @@ public class WinStateChartDiagram : WinDiagram
 				{
 					((RationalRose.IRoseUseCase) element.getDesignToolObject()).CreateStateMachine();
 				}
-				_stateMachine = MFactory.newStateMachine(((RationalRose.IRoseClass) element.getDesignToolObject()).StateMachine);
-				_stateMachine.setDesignToolObject(((RationalRose.IRoseClass) element.getDesignToolObject()).StateMachine);
+				_stateMachine = MFactory.newStateMachine(element is IClass ? ((RationalRose.IRoseClass) element.getDesignToolObject()).StateMachine : ((RationalRose.IRoseUseCase) element.getDesignToolObject()).StateMachine);
+				_stateMachine.setDesignToolObject(element is IClass ? ((RationalRose.IRoseClass) element.getDesignToolObject()).StateMachine : ((RationalRose.IRoseUseCase) element.getDesignToolObject()).StateMachine);
 				element.addBehavior(_stateMachine);
 			}
 			else
