@@ -87,7 +87,7 @@ namespace UML13
 		
 		public override System.String ToString()
 		{
-			return new System.Text.StringBuilder().Append("").Append(type).Append(" ").Append(reference.ToString()).Append(" ").Append(description).ToString();
+			return new System.Text.StringBuilder().Append("").Append(type).Append(" ").Append(reference).Append(" ").Append(description).ToString();
 		}
 		
 		public virtual System.Object MemberwiseClone()
