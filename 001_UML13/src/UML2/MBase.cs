@@ -689,6 +689,10 @@ namespace UML13
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public virtual Set getSubModelNames()
         {
+            if (this.getDesignToolObject() == null)
+            {
+                return null;
+            }
             Set set = this.newSet().Including(this.getModelName());
             RationalRose.IRoseModel currentModel = ((RationalRose.IRoseApplication)this.getDesignToolObject()).CurrentModel;
             if (currentModel == null)
