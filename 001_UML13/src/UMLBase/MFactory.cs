@@ -490,8 +490,13 @@ namespace UML13
 					return MFactory.newString("rose" + MFactory._idCounter++);
 			}
 			else if (_isMatlab)
-				return ((ToolMatlabApplication)owner.getDesignToolObject())._id
-					+ "-" + owner.getUMLType();
+			{
+				if (owner.getDesignToolObject() is ToolMatlabApplication)
+					return ((ToolMatlabApplication)owner.getDesignToolObject())._id
+						+ "-" + owner.getUMLType();
+				else
+					return MFactory.newString("matlab" + MFactory._idCounter++);
+			}
 			else	// untool
 				return (id != null) ? id : "unknown";
 		}
