@@ -427,7 +427,7 @@ namespace UML13 {
         }
         public static IAssociationClass newAssociationClass(Object toolObject) {
             if (toolObject == null)
-                return null;
+                return newAssociationClass();
             IAssociationClass e = null;
             if (MElement._isRose)
                 e = (IAssociationClass)MElement._mbase.find(((RationalRose.IRoseElement) toolObject).GetUniqueID() + "-MAssociationClass");
