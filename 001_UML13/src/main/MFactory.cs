@@ -19,9 +19,9 @@ public partial class MFactory : UML13.MElement{
 			else if(owner.getDesignToolObject() is RationalRose.IRoseInheritRelation)value = ((RationalRose.IRoseInheritRelation)(owner.getDesignToolObject())).ExportControl.Name;
 			else if(owner.getDesignToolObject() is RationalRose.IRoseOperation)value = ((RationalRose.IRoseOperation)(owner.getDesignToolObject())).ExportControl.Name;
 			else if(owner.getDesignToolObject() is RationalRose.IRoseRole)value = ((RationalRose.IRoseRole)(owner.getDesignToolObject())).ExportControl.Name;
-			if(value.Equals("Public"))return(UML13.MElement._mbase.VisibilityKind_PUBLIC());
-			if(value.Equals("Private"))return(UML13.MElement._mbase.VisibilityKind_PRIVATE());
-			if(value.Equals("Protected"))return(UML13.MElement._mbase.VisibilityKind_PROTECTED());
+			if(value.Equals("PublicAccess"))return(UML13.MElement._mbase.VisibilityKind_PUBLIC());
+			if(value.Equals("PrivateAccess"))return(UML13.MElement._mbase.VisibilityKind_PRIVATE());
+			if(value.Equals("ProtectedAccess"))return(UML13.MElement._mbase.VisibilityKind_PROTECTED());
 		}else if (MElement._isMatlab){
 			return(UML13.MElement._mbase.VisibilityKind_PUBLIC());
 			
