@@ -84,7 +84,7 @@ public partial class MDLParser {
     } catch (FileNotFoundException fileNotFoundFault) {
       fnfe = fileNotFoundFault;
       fnfe.printStackTrace();
-      return true;
+      return false;
     }
     try {
       if (@in != null)
