@@ -146,6 +146,15 @@ namespace UMLAnalyzer.Tests
 			total.setInitialValue(b.newExpression("250"));
 			Assert.True(((MElement)total).roseUpload());
 			Assert.Equal("250", ((IRoseAttribute)total.getDesignToolObject()).InitValue);
+			IAttribute note = b.newAttribute("note");
+			note.setOwner(order);
+			Assert.True(((MElement)note).roseUpload());
+			Assert.Equal(new[] { "note", "" }, new[] { ((IRoseAttribute)note.getDesignToolObject()).Name, ((IRoseAttribute)note.getDesignToolObject()).Type });
+
+			IStateMachine buying = b.newStateMachine();
+			buying.setContext(Find<IUseCase>("::Buy"));
+			Assert.True(((MElement)buying).roseUpload());
+			Assert.Same(((RoseUseCaseImpl)Find<IUseCase>("::Buy").getDesignToolObject()).StateMachine, buying.getDesignToolObject());
 
 			IParameter returned = Find<IClass>("::Customer").getBehavioralFeatures().Cast<IOperation>().Single().getParameters().Cast<IParameter>().Single(p => p.getKind() == b.ParameterDirectionKind_RETURN());
 			returned.setType(Find<IClass>("::Item"));

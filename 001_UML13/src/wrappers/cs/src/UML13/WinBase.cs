@@ -508,7 +508,7 @@ namespace UML13
 		{
 			getStateChartDiagrams();
 			if (toolObject == null)
-				return newStateChartDiagram(toolObject);
+				return newStateChartDiagram((IModelElement)null);
 			else
 			{
 				WinStateChartDiagram winDiag = null;
@@ -805,7 +805,7 @@ namespace UML13
 			IRoseAttribute roseObject = (IRoseAttribute)umlAttribute.getDesignToolObject();
 			IClassifier owner = umlAttribute.getOwner();
 			IClassifier type = umlAttribute.getType();
-			System.String name = umlAttribute.getQualifiedName();
+			System.String name = umlAttribute.getName();
 			if (roseObject == null)
 			{//Add new Attribute
 				//Will require a valid name and a valid owner class.
@@ -816,7 +816,7 @@ namespace UML13
 				//good Attributes may belong to just uPloaded classes that lack connection.
 				else if (owner.getDesignToolObject() == null && !upload((object)owner))
 					return false;
-				roseObject = ((IRoseClass)owner.getDesignToolObject()).AddAttribute(name, type.getName(),"");
+				roseObject = ((IRoseClass)owner.getDesignToolObject()).AddAttribute(name, type == null ? "" : type.getName(),"");
 				umlAttribute.setDesignToolObject(roseObject);
 			}
 			if (name != null)
@@ -996,11 +996,11 @@ namespace UML13
 			System.String name = umlFinalState.getName();
 			if (roseState == null)
 			{//Add new FinalState
-				if (umlFinalState.getContainer() != null && !upload(umlFinalState.getContainer()))
+				if (umlFinalState.getContainer() == null || !upload(umlFinalState.getContainer()))
 					return false;
 
 				IStateMachine machine = umlFinalState.getContainer().getStateMachine();
-				if (machine != null && !upload(machine) && machine.getDesignToolObject() == null)
+				if (machine == null || !upload(machine) && machine.getDesignToolObject() == null)
 					return false;
 				else
 				{
@@ -1134,10 +1134,10 @@ namespace UML13
 			if (roseInitialState == null)
 			{//Add new InitialState
 				ICompositeState container = umlPseudoState.getContainer();
-				if (container != null && !upload(container))
+				if (container == null || !upload(container))
 					return false;
 				IStateMachine machine = container.getStateMachine();
-				if (machine != null && !upload(machine) && machine.getDesignToolObject() == null)
+				if (machine == null || !upload(machine) && machine.getDesignToolObject() == null)
 					return false;
 				else
 				{
@@ -1290,7 +1290,10 @@ namespace UML13
 					//CREATION: Task: attach a rose State-Machine to a LGE in the Model.
 				else
 					return false;
-				roseObject = ((IRoseClass)element.getDesignToolObject()).StateMachine;
+				if (element is IUseCase)
+					roseObject = ((IRoseUseCase)element.getDesignToolObject()).StateMachine;
+				else
+					roseObject = ((IRoseClass)element.getDesignToolObject()).StateMachine;
 				umlStateMachine.setDesignToolObject(roseObject);
 			}
 			if (name != null)
