@@ -252,9 +252,10 @@ namespace ValdeLor.UMLAnalyzer
 			Sequence constraints = new Sequence(Constraint.GetAllConstraints());
 			Random random = new Random();
 			int constraintIndex = 0;
-			while (constraintIndex < 200)
+			Set rejectedConstraints = new Set();
+			while (constraintIndex < 200 && rejectedConstraints.Size() < constraints.Size())
 			{
-				Constraint constraint = (Constraint)constraints.GetAt(random.Next(constraints.Size()-1));
+				Constraint constraint = (Constraint)constraints.GetAt(random.Next(constraints.Size()));
 				object baseElement = constraint._baseElement;
 				Set scopeElementsInConstraint = new Set();
 				foreach (ScopeElement scopeElement in constraint.GetScopeElements())
@@ -272,7 +273,10 @@ namespace ValdeLor.UMLAnalyzer
 					o += "\t"+intersectionRatio;
 				}
 				if (intersectionRatio < 0.0001)
+				{
+					rejectedConstraints.Insert(constraint);
 					continue;
+				}
 				else
 				{
 					WriteLine(w,o);
@@ -311,9 +315,10 @@ namespace ValdeLor.UMLAnalyzer
 			Sequence scopeElements = ScopeElement._modelElements.ToSequence();
 			Random random = new Random();
 			int modelElementIndex = 0;
-			while (modelElementIndex < 200)
+			Set rejectedModelElements = new Set();
+			while (modelElementIndex < 200 && rejectedModelElements.Size() < scopeElements.Size())
 			{
-				object modelElement = scopeElements.GetAt(random.Next(scopeElements.Size()-1));
+				object modelElement = scopeElements.GetAt(random.Next(scopeElements.Size()));
 				Set neighbors = new Set().Including(modelElement);
 				Set allNeighbors = new Set();
 				string o = "\t"+((IElement)modelElement).getID()+"."+((IElement)modelElement).getName();
@@ -328,7 +333,10 @@ namespace ValdeLor.UMLAnalyzer
 					o += "\t"+ratio;
 				}
 				if (ratio < 0.0001)
+				{
+					rejectedModelElements.Insert(modelElement);
 					continue;
+				}
 				else
 				{
 					WriteLine(w,o);
