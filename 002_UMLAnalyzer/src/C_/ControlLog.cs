@@ -35,6 +35,7 @@ namespace ValdeLor.UMLAnalyzer {
 
 		public static void resetAll() {
 			_self._details.Nodes.Clear();
+			_rootNodes.Clear();
 		}
 
 		public override void Reset() {
