@@ -276,13 +276,20 @@ namespace ValdeLor.UMLAnalyzer
                                 RemoveReverseScopeElement(badReverseScopeElement);
                             AddReverseScopeElement(reverseScopeElement);
                         }
+                        else
+                        {
+                            // no known reverse scope element, remove all existing ones
+                            foreach (ScopeElement badReverseScopeElement in _reverseScopeElements.ToSet())
+                                RemoveReverseScopeElement(badReverseScopeElement);
+                        }
                     }
                     else
                     {
                         // collection of scope elements
-                        if (fieldValue is ValdeLor.Collections.Collection)
+                        if (fieldValue == null || fieldValue is ValdeLor.Collections.Collection)
                         {
                             Set newReverseScopeElements = new Set();
+                            if (fieldValue != null)
                             foreach (object element in (ValdeLor.Collections.Collection)fieldValue)
                             {
                                 // identify the scope element for the constraint element
