@@ -87,12 +87,12 @@ namespace UMLAnalyzer.Tests
 			Assert.Equal(ValidationResultEnum.CONSISTENT, Analyzer.Constraint("C01 MMessage.pay(amount)").ValidationResult);
 			Assert.Equal(ValidationResultEnum.INCONSISTENT, Analyzer.Constraint("C01 MMessage.deliver()").ValidationResult);
 			Assert.Equal(ValidationResultEnum.NOT_APPLICABLE, Analyzer.Constraint("C03 MClassifierRole.customer").ValidationResult);
-			Assert.Equal(ValidationResultEnum.ERROR, Analyzer.Constraint("C06 MClassifierRole.nobody").ValidationResult);
+			Assert.Equal(ValidationResultEnum.NOT_APPLICABLE, Analyzer.Constraint("C06 MClassifierRole.nobody").ValidationResult);
 			Assert.Empty(Queued());
 			TreeNode node = Node(form._controlConstraints._list, "C01 MMessage.deliver()");
 			Assert.Equal("C01 MMessage.deliver()  - INCONSISTENT", node.Text);
 			Assert.Equal(Color.Red, node.ForeColor);
-			Assert.Equal("C06 MClassifierRole.nobody  - ERROR", Node(form._controlConstraints._list, "C06 MClassifierRole.nobody").Text);
+			Assert.Equal("C06 MClassifierRole.nobody  - N/A", Node(form._controlConstraints._list, "C06 MClassifierRole.nobody").Text);
 			Assert.Equal(6, Analyzer.Constraint("C01 MMessage.deliver()").GetScopeElements().Size());
 			Assert.Equal(ScopeElement.GetAllScopeElements().Size(), form._controlScopeElements._list.Nodes.Count);
 			Assert.Equal(Color.LightYellow, Node(form._controlScopeElements._list, "MMessage.deliver()[_receiver]").BackColor);

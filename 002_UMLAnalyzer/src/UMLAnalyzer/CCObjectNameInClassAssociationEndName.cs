@@ -14,6 +14,9 @@ using UML13;
 			public override ValidationResultEnum Validate(Object baseElement)
 			{
 				IClassifierRole role=(IClassifierRole)baseElement;
+				if(role.getBase()==null){
+					return ValidationResultEnum.NOT_APPLICABLE;
+				}
 				foreach(IAssociationEnd assocEnd in role.getBase().getAssociationEnds()){
 					if(((IElement)role).getName().Equals(((IElement)assocEnd).getName())){
 						return ValidationResultEnum.CONSISTENT;
