@@ -310,6 +310,9 @@ namespace UMLAnalyzer.Tests
 			Assert.Contains("#constraints;" + Constraint.GetAllConstraints().Count, lines);
 			Assert.Contains("#inconsistencies;2", lines);
 			Assert.Contains("#model element fields;" + ScopeElement.GetAllScopeElements().Size(), lines);
+			Func<string, double> value = name => double.Parse(lines.Single(l => l.StartsWith(name + ";")).Split(';')[1]);
+			Assert.NotEqual(0, value("total available choices (total)"));
+			Assert.Equal(value("total available choices (total)") / value("locations evaluated successfully"), value("averageChoicesPerLocation"), 6);
 		}
 
 		[Fact]

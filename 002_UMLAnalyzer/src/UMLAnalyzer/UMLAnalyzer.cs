@@ -1261,7 +1261,7 @@ namespace ValdeLor.UMLAnalyzer
 					bool x = false;
 					foreach (ScopeElement rr in reference.getReverseScopeElements())
 					{
-						FieldInfo field = (FieldInfo)ModelElementAndField.GetFieldAndReverseField(reference.getElement().GetType(), reference.getField()).GetField();
+						FieldInfo field = (FieldInfo)ModelElementAndField.GetFieldAndReverseField(rr.getElement().GetType(), rr.getField()).GetField();
 						if (!typeof(Collection).IsAssignableFrom(field.FieldType)) x = true;
 					}
 					if (reference.getReverseScopeElements().Size() > 0 && !x) reverseFieldArray++;
@@ -1361,6 +1361,7 @@ namespace ValdeLor.UMLAnalyzer
 							if (counter7 < location.GetLocation().GetAvailableChoices().Size()) counter7 = location.GetLocation().GetAvailableChoices().Size();
 							counter11 += (double)location.GetLocation().GetAvailableChoices().Size()/(double)location.GetLocation().GetAllChoices().Size();
 							available += location.GetLocation().GetAvailableChoices().Size();
+							counter8 += location.GetLocation().GetAvailableChoices().Size();
 							all += location.GetLocation().GetAllChoices().Size();
 							
 							Set reverseConstraints = new Set();
