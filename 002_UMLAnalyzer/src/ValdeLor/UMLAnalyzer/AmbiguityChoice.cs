@@ -122,7 +122,7 @@ namespace ValdeLor.UMLAnalyzer
 		public Set GetReverseChoices()
 		{
 			var set = new Set();
-			foreach (AmbiguityChoiceValue choiceValue in _choiceValues) set.InsertAll(choiceValue.GetReverseChoiceValue().GetChoices());
+			foreach (AmbiguityChoiceValue choiceValue in _choiceValues) if (choiceValue.GetReverseChoiceValue() != null) set.InsertAll(choiceValue.GetReverseChoiceValue().GetChoices());
 			return set;
 		}
 		
