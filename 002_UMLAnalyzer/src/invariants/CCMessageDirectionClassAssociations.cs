@@ -18,8 +18,8 @@ namespace ValdeLor.UMLAnalyzer
 		{
 			IMessage m = (IMessage) baseElement;
 
-			IClassifier sender = m.getSender().getBase();
-			IClassifier receiver = m.getReceiver().getBase();
+			IClassifier sender = m.getSender() == null ? null : m.getSender().getBase();
+			IClassifier receiver = m.getReceiver() == null ? null : m.getReceiver().getBase();
 
 			// if either one of them is UMLNull then return consistent
 			if(sender == null) return ValidationResultEnum.CONSISTENT;
