@@ -21,9 +21,9 @@ namespace UML13
 			
 			IComponentInstance newComponentInstance = null;
 			if (_isRose)
-				newComponentInstance = (IComponentInstance) (IComponentInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MComponentInstance");
+				newComponentInstance = (IComponentInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MComponentInstance");
 			else if (_isMatlab)
-				newComponentInstance = (IComponentInstance) (IComponentInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MComponentInstance");
+				newComponentInstance = (IComponentInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MComponentInstance");
 			
 			if (newComponentInstance != null)
 				return newComponentInstance;
@@ -57,9 +57,9 @@ namespace UML13
 			
 			ICreateAction newCreateAction = null;
 			if (_isRose)
-				newCreateAction = (ICreateAction) (ICreateAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCreateAction");
+				newCreateAction = (ICreateAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCreateAction");
 			else if (_isMatlab)
-				newCreateAction = (ICreateAction) (ICreateAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCreateAction");
+				newCreateAction = (ICreateAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCreateAction");
 			
 			if (newCreateAction != null)
 				return newCreateAction;
@@ -93,9 +93,9 @@ namespace UML13
 			
 			IDataValue newDataValue = null;
 			if (_isRose)
-				newDataValue = (IDataValue) (IDataValue) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MDataValue");
+				newDataValue = (IDataValue) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MDataValue");
 			else if (_isMatlab)
-				newDataValue = (IDataValue) (IDataValue) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MDataValue");
+				newDataValue = (IDataValue) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MDataValue");
 			
 			if (newDataValue != null)
 				return newDataValue;
@@ -129,9 +129,9 @@ namespace UML13
 			
 			IDestroyAction newDestroyAction = null;
 			if (_isRose)
-				newDestroyAction = (IDestroyAction) (IDestroyAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MDestroyAction");
+				newDestroyAction = (IDestroyAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MDestroyAction");
 			else if (_isMatlab)
-				newDestroyAction = (IDestroyAction) (IDestroyAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MDestroyAction");
+				newDestroyAction = (IDestroyAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MDestroyAction");
 			
 			if (newDestroyAction != null)
 				return newDestroyAction;
@@ -165,9 +165,9 @@ namespace UML13
 			
 			IException newException = null;
 			if (_isRose)
-				newException = (IException) (IException) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MException");
+				newException = (IException) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MException");
 			else if (_isMatlab)
-				newException = (IException) (IException) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MException");
+				newException = (IException) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MException");
 			
 			if (newException != null)
 				return newException;
@@ -203,9 +203,9 @@ namespace UML13
 			
 			IInstance newInstance = null;
 			if (_isRose)
-				newInstance = (IInstance) (IInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MInstance");
+				newInstance = (IInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MInstance");
 			else if (_isMatlab)
-				newInstance = (IInstance) (IInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MInstance");
+				newInstance = (IInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MInstance");
 			
 			if (newInstance != null)
 				return newInstance;
@@ -240,9 +240,9 @@ namespace UML13
 			
 			ILink newLink = null;
 			if (_isRose)
-				newLink = (ILink) (ILink) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLink");
+				newLink = (ILink) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLink");
 			else if (_isMatlab)
-				newLink = (ILink) (ILink) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLink");
+				newLink = (ILink) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLink");
 			
 			if (newLink != null)
 				return newLink;
@@ -276,9 +276,9 @@ namespace UML13
 			
 			ILinkEnd newLinkEnd = null;
 			if (_isRose)
-				newLinkEnd = (ILinkEnd) (ILinkEnd) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLinkEnd");
+				newLinkEnd = (ILinkEnd) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLinkEnd");
 			else if (_isMatlab)
-				newLinkEnd = (ILinkEnd) (ILinkEnd) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLinkEnd");
+				newLinkEnd = (ILinkEnd) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLinkEnd");
 			
 			if (newLinkEnd != null)
 				return newLinkEnd;
@@ -312,9 +312,9 @@ namespace UML13
 			
 			ILinkObject newLinkObject = null;
 			if (_isRose)
-				newLinkObject = (ILinkObject) (ILinkObject) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLinkObject");
+				newLinkObject = (ILinkObject) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MLinkObject");
 			else if (_isMatlab)
-				newLinkObject = (ILinkObject) (ILinkObject) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLinkObject");
+				newLinkObject = (ILinkObject) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MLinkObject");
 			
 			if (newLinkObject != null)
 				return newLinkObject;
@@ -348,9 +348,9 @@ namespace UML13
 			
 			INodeInstance newNodeInstance = null;
 			if (_isRose)
-				newNodeInstance = (INodeInstance) (INodeInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MNodeInstance");
+				newNodeInstance = (INodeInstance) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MNodeInstance");
 			else if (_isMatlab)
-				newNodeInstance = (INodeInstance) (INodeInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MNodeInstance");
+				newNodeInstance = (INodeInstance) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MNodeInstance");
 			
 			if (newNodeInstance != null)
 				return newNodeInstance;
@@ -384,9 +384,9 @@ namespace UML13
 			
 			IObject newObject = null;
 			if (_isRose)
-				newObject = (IObject) (IObject) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MObject");
+				newObject = (IObject) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MObject");
 			else if (_isMatlab)
-				newObject = (IObject) (IObject) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MObject");
+				newObject = (IObject) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MObject");
 			
 			if (newObject != null)
 				return newObject;
@@ -420,9 +420,9 @@ namespace UML13
 			
 			IReception newReception = null;
 			if (_isRose)
-				newReception = (IReception) (IReception) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MReception");
+				newReception = (IReception) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MReception");
 			else if (_isMatlab)
-				newReception = (IReception) (IReception) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MReception");
+				newReception = (IReception) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MReception");
 			
 			if (newReception != null)
 				return newReception;
@@ -456,9 +456,9 @@ namespace UML13
 			
 			IReturnAction newReturnAction = null;
 			if (_isRose)
-				newReturnAction = (IReturnAction) (IReturnAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MReturnAction");
+				newReturnAction = (IReturnAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MReturnAction");
 			else if (_isMatlab)
-				newReturnAction = (IReturnAction) (IReturnAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MReturnAction");
+				newReturnAction = (IReturnAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MReturnAction");
 			
 			if (newReturnAction != null)
 				return newReturnAction;
@@ -492,9 +492,9 @@ namespace UML13
 			
 			ISendAction newSendAction = null;
 			if (_isRose)
-				newSendAction = (ISendAction) (ISendAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSendAction");
+				newSendAction = (ISendAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSendAction");
 			else if (_isMatlab)
-				newSendAction = (ISendAction) (ISendAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSendAction");
+				newSendAction = (ISendAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSendAction");
 			
 			if (newSendAction != null)
 				return newSendAction;
@@ -528,9 +528,9 @@ namespace UML13
 			
 			ISignal newSignal = null;
 			if (_isRose)
-				newSignal = (ISignal) (ISignal) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSignal");
+				newSignal = (ISignal) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSignal");
 			else if (_isMatlab)
-				newSignal = (ISignal) (ISignal) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSignal");
+				newSignal = (ISignal) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSignal");
 			
 			if (newSignal != null)
 				return newSignal;
@@ -564,9 +564,9 @@ namespace UML13
 			
 			IStimulus newStimulus = null;
 			if (_isRose)
-				newStimulus = (IStimulus) (IStimulus) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MStimulus");
+				newStimulus = (IStimulus) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MStimulus");
 			else if (_isMatlab)
-				newStimulus = (IStimulus) (IStimulus) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MStimulus");
+				newStimulus = (IStimulus) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MStimulus");
 			
 			if (newStimulus != null)
 				return newStimulus;
@@ -600,9 +600,9 @@ namespace UML13
 			
 			ITerminateAction newTerminateAction = null;
 			if (_isRose)
-				newTerminateAction = (ITerminateAction) (ITerminateAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MTerminateAction");
+				newTerminateAction = (ITerminateAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MTerminateAction");
 			else if (_isMatlab)
-				newTerminateAction = (ITerminateAction) (ITerminateAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MTerminateAction");
+				newTerminateAction = (ITerminateAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MTerminateAction");
 			
 			if (newTerminateAction != null)
 				return newTerminateAction;
@@ -636,9 +636,9 @@ namespace UML13
 			
 			IUninterpretedAction newUninterpretedAction = null;
 			if (_isRose)
-				newUninterpretedAction = (IUninterpretedAction) (IUninterpretedAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MUninterpretedAction");
+				newUninterpretedAction = (IUninterpretedAction) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MUninterpretedAction");
 			else if (_isMatlab)
-				newUninterpretedAction = (IUninterpretedAction) (IUninterpretedAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MUninterpretedAction");
+				newUninterpretedAction = (IUninterpretedAction) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MUninterpretedAction");
 			
 			if (newUninterpretedAction != null)
 				return newUninterpretedAction;
@@ -672,9 +672,9 @@ namespace UML13
 			
 			ICallEvent newCallEvent = null;
 			if (_isRose)
-				newCallEvent = (ICallEvent) (ICallEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCallEvent");
+				newCallEvent = (ICallEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCallEvent");
 			else if (_isMatlab)
-				newCallEvent = (ICallEvent) (ICallEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCallEvent");
+				newCallEvent = (ICallEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCallEvent");
 			
 			if (newCallEvent != null)
 				return newCallEvent;
@@ -708,9 +708,9 @@ namespace UML13
 			
 			IChangeEvent newChangeEvent = null;
 			if (_isRose)
-				newChangeEvent = (IChangeEvent) (IChangeEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MChangeEvent");
+				newChangeEvent = (IChangeEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MChangeEvent");
 			else if (_isMatlab)
-				newChangeEvent = (IChangeEvent) (IChangeEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MChangeEvent");
+				newChangeEvent = (IChangeEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MChangeEvent");
 			
 			if (newChangeEvent != null)
 				return newChangeEvent;
@@ -747,9 +747,9 @@ namespace UML13
 			{
 				newCompositeState = null;
 				if (_isRose)
-					newCompositeState = (ICompositeState) (ICompositeState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCompositeState");
+					newCompositeState = (ICompositeState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCompositeState");
 				else if (_isMatlab)
-					newCompositeState = (ICompositeState) (ICompositeState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCompositeState");
+					newCompositeState = (ICompositeState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCompositeState");
 				
 				if (newCompositeState != null)
 					return newCompositeState;
@@ -758,9 +758,9 @@ namespace UML13
 			{
 				ICompositeState toolObjectControl = null;
 				if (_isRose)
-					toolObjectControl = (ICompositeState) (ICompositeState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCompositeState");
+					toolObjectControl = (ICompositeState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MCompositeState");
 				else if (_isMatlab)
-					toolObjectControl = (ICompositeState) (ICompositeState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCompositeState");
+					toolObjectControl = (ICompositeState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MCompositeState");
 				
 				if (toolObjectControl != null)
 					return toolObjectControl;
@@ -804,9 +804,9 @@ namespace UML13
 			
 			IEvent newEvent = null;
 			if (_isRose)
-				newEvent = (IEvent) (IEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MEvent");
+				newEvent = (IEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MEvent");
 			else if (_isMatlab)
-				newEvent = (IEvent) (IEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MEvent");
+				newEvent = (IEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MEvent");
 			
 			if (newEvent != null)
 				return newEvent;
@@ -840,9 +840,9 @@ namespace UML13
 			
 			IFinalState newFinalState = null;
 			if (_isRose)
-				newFinalState = (IFinalState) (IFinalState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MFinalState");
+				newFinalState = (IFinalState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MFinalState");
 			else if (_isMatlab)
-				newFinalState = (IFinalState) (IFinalState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MFinalState");
+				newFinalState = (IFinalState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MFinalState");
 			
 			if (newFinalState != null)
 				return newFinalState;
@@ -876,9 +876,9 @@ namespace UML13
 			
 			IGuard newGuard = null;
 			if (_isRose)
-				newGuard = (IGuard) (IGuard) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MGuard");
+				newGuard = (IGuard) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MGuard");
 			else if (_isMatlab)
-				newGuard = (IGuard) (IGuard) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MGuard");
+				newGuard = (IGuard) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MGuard");
 			
 			if (newGuard != null)
 				return newGuard;
@@ -912,9 +912,9 @@ namespace UML13
 			
 			IPseudostate newPseudostate = null;
 			if (_isRose)
-				newPseudostate = (IPseudostate) (IPseudostate) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MPseudostate");
+				newPseudostate = (IPseudostate) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MPseudostate");
 			else if (_isMatlab)
-				newPseudostate = (IPseudostate) (IPseudostate) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MPseudostate");
+				newPseudostate = (IPseudostate) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MPseudostate");
 			
 			if (newPseudostate != null)
 				return newPseudostate;
@@ -948,9 +948,9 @@ namespace UML13
 			
 			ISignalEvent newSignalEvent = null;
 			if (_isRose)
-				newSignalEvent = (ISignalEvent) (ISignalEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSignalEvent");
+				newSignalEvent = (ISignalEvent) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSignalEvent");
 			else if (_isMatlab)
-				newSignalEvent = (ISignalEvent) (ISignalEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSignalEvent");
+				newSignalEvent = (ISignalEvent) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSignalEvent");
 			
 			if (newSignalEvent != null)
 				return newSignalEvent;
@@ -984,9 +984,9 @@ namespace UML13
 			
 			ISimpleState newSimpleState = null;
 			if (_isRose)
-				newSimpleState = (ISimpleState) (ISimpleState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSimpleState");
+				newSimpleState = (ISimpleState) _mbase.find(((IRoseElement) toolObject).GetUniqueID() + "-" + "MSimpleState");
 			else if (_isMatlab)
-				newSimpleState = (ISimpleState) (ISimpleState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSimpleState");
+				newSimpleState = (ISimpleState) _mbase.find(((ToolMatlabApplication) toolObject).GetUniqueID() + "-" + "MSimpleState");
 			
 			if (newSimpleState != null)
 				return newSimpleState;

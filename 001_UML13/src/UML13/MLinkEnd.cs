@@ -51,7 +51,7 @@ namespace UML13
     		}
     		_link = null;
     		if (_toolObject != null) {
-    			setLink((ILink) (ILink) MFactory.getLinkFromTool(this, _link));
+    			setLink((ILink) MFactory.getLinkFromTool(this, _link));
     			return (ILink) _link;
     		}
     		return (ILink) _link;
@@ -119,7 +119,7 @@ namespace UML13
     		}
     		_instance = null;
     		if (_toolObject != null) {
-    			setInstance((IInstance) (IInstance) MFactory.getInstanceFromTool((ILinkEnd) this, _instance));
+    			setInstance((IInstance) MFactory.getInstanceFromTool((ILinkEnd) this, _instance));
     			return (IInstance) _instance;
     		}
     		return (IInstance) _instance;
@@ -187,7 +187,7 @@ namespace UML13
     		}
     		_associationEnd = null;
     		if (_toolObject != null) {
-    			setAssociationEnd((IAssociationEnd) (IAssociationEnd) MFactory.getAssociationEndFromTool((ILinkEnd) this, _associationEnd));
+    			setAssociationEnd((IAssociationEnd) MFactory.getAssociationEndFromTool((ILinkEnd) this, _associationEnd));
     			return (IAssociationEnd) _associationEnd;
     		}
     		return (IAssociationEnd) _associationEnd;

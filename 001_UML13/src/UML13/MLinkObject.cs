@@ -49,7 +49,7 @@ namespace UML13
     		}
     		_association = null;
     		if (_toolObject != null) {
-    			setAssociation((IAssociation) (IAssociation) MFactory.getAssociationFromTool((ILink) this, _association));
+    			setAssociation((IAssociation) MFactory.getAssociationFromTool((ILink) this, _association));
     			return (IAssociation) _association;
     		}
     		return (IAssociation) _association;
@@ -117,7 +117,7 @@ namespace UML13
     		}
     		_connections = MFactory.newSequence();
     		if (_toolObject != null) {
-    			setConnections((ValdeLor.Collections.Sequence) (ValdeLor.Collections.Sequence) MFactory.getConnectionsFromTool((ILink) this, _connections));
+    			setConnections((ValdeLor.Collections.Sequence) MFactory.getConnectionsFromTool((ILink) this, _connections));
     			return (ValdeLor.Collections.Sequence) _connections;
     		}
     		return (ValdeLor.Collections.Sequence) _connections;

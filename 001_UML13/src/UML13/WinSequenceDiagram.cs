@@ -29,7 +29,7 @@ public class WinSequenceDiagram : WinDiagram
 			}
 			if ( packageInstance == null )
 			{
-				setDesignToolObject(getRootCategory().AddScenarioDiagram(_name, ((short) (short) 1)));
+				setDesignToolObject(getRootCategory().AddScenarioDiagram(_name, ((short) 1)));
 			}
 			else
 			{
@@ -37,7 +37,7 @@ public class WinSequenceDiagram : WinDiagram
 				{
 					return ;
 				}
-				setDesignToolObject(((RationalRose.IRoseCategory) packageInstance.getDesignToolObject()).AddScenarioDiagram(_name, ((short) (short) 1)));
+				setDesignToolObject(((RationalRose.IRoseCategory) packageInstance.getDesignToolObject()).AddScenarioDiagram(_name, ((short) 1)));
 			}
 			setQualifiedName(getRoseDiagram().GetQualifiedName());
 			WinBase.getSequenceDiagrams();
