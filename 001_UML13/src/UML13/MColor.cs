@@ -41,8 +41,7 @@ namespace UML13
 
         public override System.String ToString()
         {
-            java.lang.StringBuffer temp = new java.lang.StringBuffer();
-            return temp.append("[").append(this._red).append(",").append(this._green).append(",").append(this._blue).append("]").ToString();
+            return new java.lang.StringBuffer().append("[").append(this._red).append(",").append(this._green).append(",").append(this._blue).append("]").ToString();
         }
 
 

@@ -35,9 +35,7 @@ namespace UML13
 			this.tools.addElement(client);
 			this.newestMessageID = -1;
 			this.oldestMessageID = 0;
-			System.Object tempObject;
-			tempObject = null;
-			this.sendMessage(0, 0, 0, "init", tempObject);
+			this.sendMessage(0, 0, 0, "init", null);
 		}
 
 		public virtual void cleanUp()
