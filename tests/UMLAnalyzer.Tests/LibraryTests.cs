@@ -141,6 +141,12 @@ namespace UMLAnalyzer.Tests
 
 			Assert.True(((MElement)invoice).roseDelete());
 			Assert.DoesNotContain("Invoice", Enumerable.Range(1, shop.Classes.Count).Select(i => shop.Classes.GetAt((short)i).Name));
+			IPackage returns = b.newPackage("Returns");
+			returns.setNamespace(Find<IPackage>(""));
+			IClass refund = b.newClass("Refund");
+			refund.setNamespace(returns);
+			Assert.True(((MElement)refund).roseUpload());
+			Assert.Equal("Logical View::Shop::Returns::Refund", ((IRoseClass)refund.getDesignToolObject()).GetQualifiedName());
 
 			IAttribute total = order.getStructuralFeatures().Cast<IAttribute>().Single();
 			total.setInitialValue(b.newExpression("250"));
@@ -191,6 +197,17 @@ namespace UMLAnalyzer.Tests
 			Assert.Equal(new[] { 255, 0, 0 }, new int[] { fill.Red, fill.Green, fill.Blue });
 			Assert.True(customer.roseSetElementDefaultColor());
 			Assert.Equal(new[] { 255, 255, 255 }, new int[] { fill.Red, fill.Green, fill.Blue });
+
+			IPackage talks = b.newPackage("Talks"), uses = b.newPackage("Uses");
+			talks.setNamespace(Find<IPackage>(""));
+			uses.setNamespace(Find<IPackage>(""));
+			Assert.Equal("Logical View::Shop::Talks::Talk", ((IRoseScenarioDiagram)b.newCollaborationDiagram("Talk", talks).getDesignToolObject()).GetQualifiedName());
+			Assert.Equal("Logical View::Shop::Uses::Use", ((IRoseClassDiagram)b.newUseCaseDiagram("Use", uses).getDesignToolObject()).GetQualifiedName());
+			IRoseStateMachine lifecycle = ((RoseClassImpl)shop.Classes.GetAt(2)).StateMachine;
+			IRoseStateDiagram flow = lifecycle.AddActivityDiagram("Flow");
+			b.getStateChartDiagrams().Cast<WinDiagram>().First().delete();
+			new WinActivityDiagram(flow).delete();
+			Assert.Equal(0, lifecycle.Diagrams.Count);
 		}
 
 		[Fact]

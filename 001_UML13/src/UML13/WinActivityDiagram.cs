@@ -116,6 +116,7 @@ namespace UML13
 			if (_isRose) {
 				_name = ((IRoseStateDiagram) activityDiagram).Name;
 				setDesignToolObject((IRoseStateDiagram) activityDiagram);
+				_stateMachine = MFactory.newUnknown(((IRoseStateDiagram) activityDiagram).GetParentContext()) as IStateMachine;
 				this.setQualifiedName(((IRoseStateDiagram) activityDiagram).GetQualifiedName());
 				WinBase._allRoseDiagrams.put(((IRoseStateDiagram) activityDiagram).GetUniqueID(), this);
 			}

@@ -1050,7 +1050,7 @@ namespace UML13
 			return true;
 		} // upload (Operation)
 		//******************************************************************************
-		public static bool upload(IModel umlModel)
+		public static bool upload(IPackage umlModel)
 		{
 			if (umlModel == null)
 				return false;
@@ -1061,7 +1061,7 @@ namespace UML13
 				//Will require a valid name.
 				if (name == null || name.Length == 0)
 					return false;
-				else if (umlModel.getNamespace() == null || !upload((IModel)umlModel.getNamespace()))
+				else if (umlModel.getNamespace() == null || !upload((IPackage)umlModel.getNamespace()))
 					return false; //couldn't upload the package.
 				roseObject = ((IRoseCategory)umlModel.getNamespace().getDesignToolObject()).AddCategory(name);
 				umlModel.setDesignToolObject(roseObject);
@@ -1073,7 +1073,7 @@ namespace UML13
 			if (umlModel.getStereotype() != null)
 				roseObject.Stereotype = umlModel.getStereotype().getName();
 			return true;
-		} // upload (IModel)
+		} // upload (IPackage)
 		//******************************************************************************
 		public static bool upload(IParameter umlParameter)
 		{
@@ -1164,8 +1164,8 @@ namespace UML13
 		// any element: the upload method of its type
 		public static bool upload(System.Object o)
 		{
-			if (o is IModel)
-				return upload((IModel)o);
+			if (o is IPackage)
+				return upload((IPackage)o);
 			if (o is IActor)
 				return upload((IActor)o);
 			if (o is IUseCase)

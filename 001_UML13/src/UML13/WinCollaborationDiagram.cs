@@ -28,7 +28,12 @@ namespace UML13
 				if (packageInstance == null)
 					this.setDesignToolObject(WinDiagram.getRootCategory().AddScenarioDiagram(this._name, COLLABORATION_DIAGRAM_TYPE));
 				else
+				{
+					if (packageInstance.getDesignToolObject() == null)
+						if (!WinBase.upload(packageInstance))
+							return;
 					this.setDesignToolObject(((IRoseCategory)packageInstance.getDesignToolObject()).AddScenarioDiagram(this._name, COLLABORATION_DIAGRAM_TYPE));
+				}
 				this.setQualifiedName(((IRoseScenarioDiagram)this.getDesignToolObject()).GetQualifiedName());
 				WinBase._allRoseDiagrams.put(((IRoseScenarioDiagram)this.getDesignToolObject()).GetUniqueID(), this);
 			}

@@ -37,6 +37,7 @@ public class WinStateChartDiagram : WinDiagram
 		{
 			_name = ((RationalRose.IRoseStateDiagram) stateChartDiagram).Name;
 			setDesignToolObject((RationalRose.IRoseStateDiagram) stateChartDiagram);
+			_stateMachine = MFactory.newUnknown(((RationalRose.IRoseStateDiagram) stateChartDiagram).GetParentContext()) as IStateMachine;
 			setQualifiedName(((RationalRose.IRoseStateDiagram) stateChartDiagram).GetQualifiedName());
 			WinBase.getStateChartDiagrams();
 			WinBase._stateChartDiagrams.Insert(this);

@@ -50,6 +50,10 @@ namespace UML13
 				}
 				else
 				{
+					if (packageInstance.getDesignToolObject() == null && !WinBase.upload(packageInstance))
+					{
+						return;
+					}
 					this.setDesignToolObject(((IRoseCategory) packageInstance.getDesignToolObject()).AddClassDiagram(this._name));
 				}
 				this.setQualifiedName(this.getRoseDiagram().GetQualifiedName());
